@@ -217,6 +217,7 @@ namespace ValroRa.Forms
             // 
             resources.ApplyResources(this.tsmiBorrowingThatBookIsNotBackReport, "tsmiBorrowingThatBookIsNotBackReport");
             this.tsmiBorrowingThatBookIsNotBackReport.Name = "tsmiBorrowingThatBookIsNotBackReport";
+            this.tsmiBorrowingThatBookIsNotBackReport.Click += new System.EventHandler(this.tsmiBorrowingThatBookIsNotBackReport_Click);
             // 
             // tsmiGetBorrowersReport
             // 
@@ -285,6 +286,7 @@ namespace ValroRa.Forms
             // timerWarning
             // 
             this.timerWarning.Interval = 50000;
+            this.timerWarning.Enabled = true;
             this.timerWarning.Tick += new System.EventHandler(this.timerWarning_Tick);
             // 
             // toolStripSeparator8
@@ -340,6 +342,7 @@ namespace ValroRa.Forms
             this.toolStripSeparator8,
             this.ctsmiCloseProgram});
             this.MainContextMenu.Name = "MainContextMenu";
+            this.MainContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.MainContextMenu_Opening);
             // 
             // tsmiEmployeesReport
             // 
@@ -652,11 +655,13 @@ namespace ValroRa.Forms
             // 
             resources.ApplyResources(this.tsmiAddFobiddenBorrower, "tsmiAddFobiddenBorrower");
             this.tsmiAddFobiddenBorrower.Name = "tsmiAddFobiddenBorrower";
+            this.tsmiAddFobiddenBorrower.Click += new System.EventHandler(this.tsmiAddFobiddenBorrower_Click);
             // 
             // tsmiShowForbiddenBorrowers
             // 
             resources.ApplyResources(this.tsmiShowForbiddenBorrowers, "tsmiShowForbiddenBorrowers");
             this.tsmiShowForbiddenBorrowers.Name = "tsmiShowForbiddenBorrowers";
+            this.tsmiShowForbiddenBorrowers.Click += new System.EventHandler(this.tsmiShowForbiddenBorrowers_Click);
             // 
             // toolStripSeparator4
             // 

@@ -524,7 +524,7 @@ namespace ValroRa.Forms
         private void tsmiShowDestructiveBooks_Click(object sender, EventArgs e)
         {
 
-            if (!IsOpen("frmDestructiveBooks"))
+            if (!IsOpen("frmDamagedBooks"))
             {
                 frmDamagedBooks frm = new frmDamagedBooks
                 {
@@ -555,7 +555,7 @@ namespace ValroRa.Forms
 
         private void tsmiAddFobiddenBorrower_Click(object sender, EventArgs e)
         {
-            Form frm = GetOpenForm("frmForbiddenBorrower");
+            Form frm = GetOpenForm("frmForbiddenBorrowers");
             frmAddEditForbiddenBorrower frmAdd = new frmAddEditForbiddenBorrower();
             if (frm != null)
             {

@@ -1,0 +1,4 @@
+// Imported by FrmBookedBooks.cs; it holds nothing that screen uses.
+namespace ValroRa.Classes.CCR
+{
+}

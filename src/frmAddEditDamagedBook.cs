@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using ValroRa.Classes;
+
+namespace ValroRa.Forms
+{
+    public class frmAddEditDamagedBook : frmBaseForm
+    {
+        public DialogResult ShowAddingDialog() { return ShowDialog(); }
+        public DialogResult ShowEditingDialog(int id) { return ShowDialog(); }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using ValroRa.Classes;
+
+namespace ValroRa.Forms
+{
+    public class frmLanguages : frmBaseForm
+    {
+
+    }
+}
