@@ -823,6 +823,10 @@ namespace ValroRa.Forms
 
         private void tsmiBorrowingThatEndDateReport_Click(object sender, EventArgs e)
         {
+            ReportViewerForm frmReportForm = new ReportViewerForm(UIResource.BorrowingThatEndDateReport, new ReportDataSource("ReportDataSet", CheckAgainstLevel(InstantObject.borrowing.GetBorrowingThatEndDate())), InstantObject.ReportLib, "BorrowingThatEndDate.rdlc");
+            frmReportForm.MdiParent = this;
+            frmReportForm.WindowState = FormWindowState.Maximized;
+            frmReportForm.Show();
         }
 
         private void tsmiForbiddenBorrowersUntilNowReport_Click(object sender, EventArgs e)
