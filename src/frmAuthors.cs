@@ -320,6 +320,9 @@ namespace ValroRa.Forms
         }
         private void dgvAuthors_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Clicking a header's text raises this event too, with row -1, which has no cell.
+            if (e.RowIndex < 0) return;
+
             // Column indexes are looked up by name, so reordering the designer columns does not
             // break link detection.
             int emailColIndex = dgvAuthors.Columns["dgvcEmail"].Index;
@@ -332,7 +335,7 @@ namespace ValroRa.Forms
                 // The stored value is prefixed with "mailto:" so the shell opens the default mail
                 // client. Blank values do nothing.
                 if (!string.IsNullOrWhiteSpace(link))
-                    Process.Start("mailto:" + link);
+                    OpenLink("mailto:" + link);
             }
             #endregion
 
@@ -341,11 +344,21 @@ namespace ValroRa.Forms
             {
                 var link = Convert.ToString(dgvAuthors[e.ColumnIndex, e.RowIndex].Value);
                 if (!string.IsNullOrWhiteSpace(link) && TryGetWebUri(link, out Uri webUri))
-                    Process.Start(webUri.AbsoluteUri);
+                    OpenLink(webUri.AbsoluteUri);
             }
             #endregion
         }
         #endregion
+
+        /// <summary>
+        /// Opens the address with the program the system has for it. Without one, Process.Start
+        /// throws, so a message is shown instead of an unhandled exception.
+        /// </summary>
+        private void OpenLink(string address)
+        {
+            try { Process.Start(address); }
+            catch (Exception ex) { ShowErrorMessage(ex.Message); }
+        }
 
         /// <summary>
         /// Builds an http(s) address from a website value, adding "http://" when no scheme is given

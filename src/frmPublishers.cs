@@ -315,6 +315,10 @@ namespace ValroRa.Forms
 
         private void dgvPublishers_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Clicking a header's text raises this event too, with row -1, which has no cell.
+            if (e.RowIndex < 0)
+                return;
+
             int ColIdxEmail = dgvPublishers.Columns[dgvcEmail.Name].Index;
             int ColIdxWebSite = dgvPublishers.Columns[dgvcWebSite.Name].Index;
 
@@ -325,14 +329,30 @@ namespace ValroRa.Forms
                 // The "mailto:" prefix hands the address to the system's default mail handler.
                 // Blank cells are ignored.
                 if (!string.IsNullOrWhiteSpace(tmpStr))
-                    System.Diagnostics.Process.Start(@"mailto:" + tmpStr);
+                    OpenLink(@"mailto:" + tmpStr);
             }
             else if (e.ColumnIndex == ColIdxWebSite)
             {
                 string tmpStr = Convert.ToString(dgvPublishers[e.ColumnIndex, e.RowIndex].Value);
                 Uri webUri;
                 if (!string.IsNullOrWhiteSpace(tmpStr) && TryGetWebUri(tmpStr, out webUri))
-                    System.Diagnostics.Process.Start(webUri.AbsoluteUri);
+                    OpenLink(webUri.AbsoluteUri);
+            }
+        }
+
+        /// <summary>
+        /// Opens the address with the program the system has for it. Without one, Process.Start
+        /// throws, so a message is shown instead of an unhandled exception.
+        /// </summary>
+        private void OpenLink(string address)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(address);
+            }
+            catch (Exception ex)
+            {
+                ShowErrorMessage(ex.Message);
             }
         }
 
