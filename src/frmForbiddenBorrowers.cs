@@ -134,10 +134,10 @@ namespace ValroRa.Forms
                     dgvForbiddenBorrowers["dgvcEmpID", rInd].Value = dr["EmpID"];
                     dgvForbiddenBorrowers["dgvcEmpFullName", rInd].Value = dr["EmpFullName"];
                     dgvForbiddenBorrowers["dgvcLastUpdated", rInd].Value = dr["LastUpdated"];
-                    dgvForbiddenBorrowers["dgvcIdentificationNo", rInd].Value = InstantObject.forbiddenBorrowerInfo.IdentificationNo;
-                    dgvForbiddenBorrowers["dgvcUniversityNo", rInd].Value = InstantObject.forbiddenBorrowerInfo.UniversityNo;
-                    dgvForbiddenBorrowers["dgvcPassportNo", rInd].Value = InstantObject.forbiddenBorrowerInfo.PassportNo;
-                    dgvForbiddenBorrowers["dgvcEmail", rInd].Value = InstantObject.forbiddenBorrowerInfo.Email;
+                    dgvForbiddenBorrowers["dgvcIdentificationNo", rInd].Value = dr["IdentificationNo"];
+                    dgvForbiddenBorrowers["dgvcUniversityNo", rInd].Value = dr["UniversityNo"];
+                    dgvForbiddenBorrowers["dgvcPassportNo", rInd].Value = dr["PassportNo"];
+                    dgvForbiddenBorrowers["dgvcEmail", rInd].Value = dr["Email"];
                 }
             }
             catch (Exception ex)
