@@ -29,6 +29,20 @@ namespace ValroRa.BLL
             return DataAccess.GetRecord<BorrowerInfo>(BorrowersWithCounts + " WHERE r.BorrowerID = @p0", borrowerID);
         }
 
+        public int AddBorrower(BorrowerInfo b)
+        {
+            return DataAccess.Insert(@"INSERT INTO Borrowers (FirstName, LastName, UniversityNo, IdentificationNo, PassportNo, Phone, Mobile, Email, EmpID, LastUpdated)
+                VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
+                b.FirstName, b.LastName, b.UniversityNo, b.IdentificationNo, b.PassportNo, b.Phone, b.Mobile, b.Email, b.EmpID, b.LastUpdated);
+        }
+
+        public void UpdateBorrower(BorrowerInfo b)
+        {
+            DataAccess.Execute(@"UPDATE Borrowers SET FirstName = @p0, LastName = @p1, UniversityNo = @p2, IdentificationNo = @p3, PassportNo = @p4,
+                Phone = @p5, Mobile = @p6, Email = @p7, EmpID = @p8, LastUpdated = @p9 WHERE BorrowerID = @p10",
+                b.FirstName, b.LastName, b.UniversityNo, b.IdentificationNo, b.PassportNo, b.Phone, b.Mobile, b.Email, b.EmpID, b.LastUpdated, b.BorrowerID);
+        }
+
         public void DelBorrower(int borrowerID)
         {
             DataAccess.Execute("DELETE FROM Borrowers WHERE BorrowerID = @p0", borrowerID);
