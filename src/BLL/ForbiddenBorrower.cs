@@ -20,6 +20,18 @@ namespace ValroRa.BLL
             return DataAccess.GetRecord<ForbiddenBorrowerInfo>(Bans + " WHERE f.ForbiddenID = @p0", forbiddenID);
         }
 
+        public int AddForbiddenBorrower(ForbiddenBorrowerInfo f)
+        {
+            return DataAccess.Insert("INSERT INTO ForbiddenBorrowers (BorrowerID, StartDate, EndDate, EmpID, LastUpdated) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                f.BorrowerID, f.StartDate, f.EndDate, f.EmpID, f.LastUpdated);
+        }
+
+        public void UpdateForbiddenBorrower(ForbiddenBorrowerInfo f)
+        {
+            DataAccess.Execute("UPDATE ForbiddenBorrowers SET BorrowerID = @p0, StartDate = @p1, EndDate = @p2, EmpID = @p3, LastUpdated = @p4 WHERE ForbiddenID = @p5",
+                f.BorrowerID, f.StartDate, f.EndDate, f.EmpID, f.LastUpdated, f.ForbiddenID);
+        }
+
         public void DelForbiddenBorrower(int forbiddenID)
         {
             DataAccess.Execute("DELETE FROM ForbiddenBorrowers WHERE ForbiddenID = @p0", forbiddenID);
