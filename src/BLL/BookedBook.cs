@@ -19,6 +19,18 @@ namespace ValroRa.BLL
             return DataAccess.GetRecord<BookedBookInfo>("SELECT * FROM BookedBooks WHERE BookID = @p0 AND BorrowerID = @p1", bookID, borrowerID);
         }
 
+        public void AddBookedBook(BookedBookInfo k)
+        {
+            DataAccess.Execute("INSERT INTO BookedBooks (BookID, BorrowerID, StartBookedDate, EndBookedDate, EmpID, LastUpdated) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                k.BookID, k.BorrowerID, k.StartBookedDate.Date, k.EndBookedDate?.Date, k.EmpID, k.LastUpdated);
+        }
+
+        public void UpdateBookedBook(BookedBookInfo k)
+        {
+            DataAccess.Execute("UPDATE BookedBooks SET StartBookedDate = @p0, EndBookedDate = @p1, EmpID = @p2, LastUpdated = @p3 WHERE BookID = @p4 AND BorrowerID = @p5",
+                k.StartBookedDate.Date, k.EndBookedDate?.Date, k.EmpID, k.LastUpdated, k.BookID, k.BorrowerID);
+        }
+
         public void DelBookedBook(int bookID, int borrowerID)
         {
             DataAccess.Execute("DELETE FROM BookedBooks WHERE BookID = @p0 AND BorrowerID = @p1", bookID, borrowerID);

@@ -149,5 +149,7 @@ namespace ValroRa.Properties
         public static string RestoreDone => ResourceManager.GetString("RestoreDone", resourceCulture);
 
         public static string BorrowingThatEndDateReport => ResourceManager.GetString("BorrowingThatEndDateReport", resourceCulture);
+
+        public static string SelectBorrowing => ResourceManager.GetString("SelectBorrowing", resourceCulture);
     }
 }
