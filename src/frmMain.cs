@@ -198,8 +198,10 @@ namespace ValroRa.Forms
             {
                 if (InstantObject.borrowing.GetBorrowingThatEndDate().Rows.Count > 0)
                 {
-                    BallonState = BallonMode.ShowBorrowingThatEndDate;
                     notifyIcon.ShowBalloonTip(4000, UIResource.Warning, UIResource.notifyIcon_OverdueBooksWarningMessage, ToolTipIcon.Warning);
+                    // Set after showing: under Mono, showing a balloon first closes the previous one,
+                    // and that Closed event would reset the state to Disapeare.
+                    BallonState = BallonMode.ShowBorrowingThatEndDate;
                 }
 
                 Application.Idle -= new EventHandler(Application_Idle);
