@@ -28,7 +28,8 @@ namespace ValroRa.DAL
             using (var connection = new MySqlConnection(InstantObject.AppSettings.ConnectionString))
             using (var adapter = new MySqlDataAdapter(CreateCommand(connection, sql, values)))
             {
-                var table = new DataTable();
+                // Named, because a DataView cannot bind to a table without a name.
+                var table = new DataTable("Table");
                 adapter.Fill(table);
                 return table;
             }
