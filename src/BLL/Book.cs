@@ -88,5 +88,49 @@ namespace ValroRa.BLL
         {
             DataAccess.Execute("DELETE FROM Keywords WHERE BookID = @p0", bookID);
         }
+
+        private const string SearchSelect = @"SELECT b.BookID, b.BookName, b.ISBN, b.BookIndex, b.BarCode, b.PublishYear, l.LangName, p.PublisherName
+                FROM Books b JOIN Languages l ON l.LangID = b.LangID JOIN Publishers p ON p.PublisherID = b.PublisherID";
+
+        /// <summary>
+        /// "Contains" pattern for LIKE. Typed % and _ are escaped so that they match themselves.
+        /// </summary>
+        private static string Like(string text)
+        {
+            return "%" + text.Trim().Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_") + "%";
+        }
+
+        /// <summary>
+        /// Books whose name, ISBN, index or barcode contains the text; every book when it is empty.
+        /// </summary>
+        public DataTable SearchBooks(string text)
+        {
+            return DataAccess.GetTable(SearchSelect + " WHERE b.BookName LIKE @p0 OR b.ISBN LIKE @p0 OR b.BookIndex LIKE @p0 OR b.BarCode LIKE @p0 ORDER BY b.BookID", Like(text));
+        }
+
+        /// <summary>
+        /// Books that meet every filled criterion (AND); an empty criterion is left out. Texts match
+        /// by "contains", the publish year exactly.
+        /// </summary>
+        public DataTable AdvancedSearchBooks(string bookName, string author, string publisher, string language, string category, string keyword, string publishYear)
+        {
+            var conditions = new List<string>();
+            var values = new List<object>();
+            void Add(string criterion, string condition, object value)
+            {
+                if (criterion.Trim() == "") return;
+                conditions.Add(string.Format(condition, "@p" + values.Count));
+                values.Add(value);
+            }
+            Add(bookName, "b.BookName LIKE {0}", Like(bookName));
+            Add(author, @"EXISTS (SELECT 1 FROM AuthorBooks ab JOIN Authors a ON a.AuthorID = ab.AuthorID WHERE ab.BookID = b.BookID
+                AND (CONCAT_WS(' ', a.FirstName, NULLIF(a.MiddleName, ''), a.LastName) LIKE {0} OR a.PenName LIKE {0}))", Like(author));
+            Add(publisher, "p.PublisherName LIKE {0}", Like(publisher));
+            Add(language, "l.LangName LIKE {0}", Like(language));
+            Add(category, "EXISTS (SELECT 1 FROM CategoryBooks cb JOIN Categories c ON c.CategoryID = cb.CategoryID WHERE cb.BookID = b.BookID AND c.CategoryName LIKE {0})", Like(category));
+            Add(keyword, "EXISTS (SELECT 1 FROM Keywords k WHERE k.BookID = b.BookID AND k.Keyword LIKE {0})", Like(keyword));
+            Add(publishYear, "b.PublishYear = {0}", publishYear.Trim());
+            return DataAccess.GetTable(SearchSelect + (conditions.Count > 0 ? " WHERE " + string.Join(" AND ", conditions) : "") + " ORDER BY b.BookID", values.ToArray());
+        }
     }
 }
