@@ -163,6 +163,7 @@ namespace ValroRa.Tests
             {
                 Assert.False(Ui.Get<DataGridViewColumn>(list, "dgvcInsEmpFullName").Visible);
                 Assert.False(Ui.Get<ToolStripButton>(list, "tsBtnAddEmployee").Enabled);
+                Assert.False(Ui.Get<ToolStripButton>(list, "tsBtnDelEmployee").Enabled);
                 // ShowEmployee alone opens an employee but cannot save him (no raising one's own rights).
                 Select(list, InstantObject.currEmployeeInfo.EmpID);
                 bool canSave = true;
