@@ -99,6 +99,7 @@ namespace ValroRa.Tests
         {
             var messages = new List<string>();
             var seen = new HashSet<Form>();
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -112,7 +113,9 @@ namespace ValroRa.Tests
                     // Worked later, outside this tick, so that a dialog it opens gets its own turn.
                     form.BeginInvoke(new Action(() =>
                     {
-                        var result = onModal(form);
+                        DialogResult? result;
+                        try { result = onModal(form); }
+                        catch (Exception ex) { failure = failure ?? ex; result = DialogResult.Cancel; }
                         if (result != null) form.DialogResult = result.Value;
                     }));
                 }
@@ -120,6 +123,7 @@ namespace ValroRa.Tests
             timer.Start();
             try { start(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw failure;
             return messages;
         }
 
