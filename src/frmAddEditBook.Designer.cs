@@ -231,6 +231,7 @@ namespace ValroRa.Forms
             this.picBookCover.Image = global::ValroRa.Properties.Resources.books3;
             this.picBookCover.Name = "picBookCover";
             this.picBookCover.TabStop = false;
+            this.picBookCover.DoubleClick += new System.EventHandler(this.picBookCover_DoubleClick);
             // 
             // nudPublishYear
             // 
@@ -386,6 +387,7 @@ namespace ValroRa.Forms
             // 
             resources.ApplyResources(this.tbLastName, "tbLastName");
             this.tbLastName.Name = "tbLastName";
+            this.tbLastName.TextChanged += new System.EventHandler(this.tbLastName_TextChanged);
             // 
             // label4
             // 
@@ -396,6 +398,7 @@ namespace ValroRa.Forms
             // 
             resources.ApplyResources(this.tbMiddleName, "tbMiddleName");
             this.tbMiddleName.Name = "tbMiddleName";
+            this.tbMiddleName.TextChanged += new System.EventHandler(this.tbMiddleName_TextChanged);
             // 
             // label3
             // 
@@ -406,6 +409,7 @@ namespace ValroRa.Forms
             // 
             resources.ApplyResources(this.tbFirstName, "tbFirstName");
             this.tbFirstName.Name = "tbFirstName";
+            this.tbFirstName.TextChanged += new System.EventHandler(this.tbFirstName_TextChanged);
             // 
             // label2
             // 
@@ -437,6 +441,7 @@ namespace ValroRa.Forms
             this.btnRemoveAuthor.BackgroundImage = global::ValroRa.Properties.Resources.left_arrow;
             this.btnRemoveAuthor.Name = "btnRemoveAuthor";
             this.btnRemoveAuthor.UseVisualStyleBackColor = true;
+            this.btnRemoveAuthor.Click += new System.EventHandler(this.btnRemoveAuthor_Click);
             // 
             // btnAddAuthor
             // 
@@ -444,6 +449,7 @@ namespace ValroRa.Forms
             this.btnAddAuthor.BackgroundImage = global::ValroRa.Properties.Resources.right_arrow;
             this.btnAddAuthor.Name = "btnAddAuthor";
             this.btnAddAuthor.UseVisualStyleBackColor = true;
+            this.btnAddAuthor.Click += new System.EventHandler(this.btnAddAuthor_Click);
             // 
             // tpCategory
             // 
@@ -513,6 +519,7 @@ namespace ValroRa.Forms
             // 
             resources.ApplyResources(this.ctsBtnSelectCategory, "ctsBtnSelectCategory");
             this.ctsBtnSelectCategory.Name = "ctsBtnSelectCategory";
+            this.ctsBtnSelectCategory.Click += new System.EventHandler(this.ctsBtnSelectCategory_Click);
             // 
             // toolStripSeparator2
             // 
@@ -524,6 +531,7 @@ namespace ValroRa.Forms
             resources.ApplyResources(this.tsBtnDelCategory, "tsBtnDelCategory");
             this.tsBtnDelCategory.Image = global::ValroRa.Properties.Resources.Error;
             this.tsBtnDelCategory.Name = "tsBtnDelCategory";
+            this.tsBtnDelCategory.Click += new System.EventHandler(this.tsBtnDelCategory_Click);
             // 
             // tpSummary
             // 
@@ -561,12 +569,14 @@ namespace ValroRa.Forms
             resources.ApplyResources(this.btnDelAllKeywords, "btnDelAllKeywords");
             this.btnDelAllKeywords.Name = "btnDelAllKeywords";
             this.btnDelAllKeywords.UseVisualStyleBackColor = true;
+            this.btnDelAllKeywords.Click += new System.EventHandler(this.btnDelAllKeywords_Click);
             // 
             // btnDelKeyword
             // 
             resources.ApplyResources(this.btnDelKeyword, "btnDelKeyword");
             this.btnDelKeyword.Name = "btnDelKeyword";
             this.btnDelKeyword.UseVisualStyleBackColor = true;
+            this.btnDelKeyword.Click += new System.EventHandler(this.btnDelKeyword_Click);
             // 
             // label5
             // 
@@ -577,12 +587,15 @@ namespace ValroRa.Forms
             // 
             resources.ApplyResources(this.tbKeyword, "tbKeyword");
             this.tbKeyword.Name = "tbKeyword";
+            this.tbKeyword.TextChanged += new System.EventHandler(this.tbKeyword_TextChanged);
+            this.tbKeyword.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tbKeyword_KeyUp);
             // 
             // btnAddKeyword
             // 
             resources.ApplyResources(this.btnAddKeyword, "btnAddKeyword");
             this.btnAddKeyword.Name = "btnAddKeyword";
             this.btnAddKeyword.UseVisualStyleBackColor = true;
+            this.btnAddKeyword.Click += new System.EventHandler(this.btnAddKeyword_Click);
             // 
             // lbKeyword
             // 
