@@ -20,6 +20,18 @@ namespace ValroRa.BLL
             return DataAccess.GetRecord<DestructiveBookInfo>("SELECT * FROM DestructiveBooks WHERE BookID = @p0", bookID);
         }
 
+        public void AddDestructiveBook(DestructiveBookInfo d)
+        {
+            DataAccess.Execute("INSERT INTO DestructiveBooks (BookID, QTY, Description, EmpID, LastUpdated) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                d.BookID, d.QTY, d.Description, d.EmpID, d.LastUpdated);
+        }
+
+        public void UpdateDestructiveBook(DestructiveBookInfo d)
+        {
+            DataAccess.Execute("UPDATE DestructiveBooks SET QTY = @p0, Description = @p1, EmpID = @p2, LastUpdated = @p3 WHERE BookID = @p4",
+                d.QTY, d.Description, d.EmpID, d.LastUpdated, d.BookID);
+        }
+
         public void DelDestructiveBook(int bookID)
         {
             DataAccess.Execute("DELETE FROM DestructiveBooks WHERE BookID = @p0", bookID);
