@@ -112,7 +112,7 @@ namespace ValroRa.Forms
             // cmbBook
             // 
             cmbBook.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbBook.Location = new System.Drawing.Point(100, 12);
+            cmbBook.Location = new System.Drawing.Point(120, 12);
             cmbBook.Name = "cmbBook";
             cmbBook.Size = new System.Drawing.Size(250, 21);
             // 
@@ -125,7 +125,7 @@ namespace ValroRa.Forms
             // 
             // nudQTY
             // 
-            nudQTY.Location = new System.Drawing.Point(100, 42);
+            nudQTY.Location = new System.Drawing.Point(120, 42);
             nudQTY.Maximum = 1000;
             nudQTY.Minimum = 1;
             nudQTY.Name = "nudQTY";
@@ -141,7 +141,7 @@ namespace ValroRa.Forms
             // 
             // tbDescription
             // 
-            tbDescription.Location = new System.Drawing.Point(100, 72);
+            tbDescription.Location = new System.Drawing.Point(120, 72);
             tbDescription.MaxLength = 255;
             tbDescription.Multiline = true;
             tbDescription.Name = "tbDescription";
@@ -149,7 +149,7 @@ namespace ValroRa.Forms
             // 
             // btnSave
             // 
-            btnSave.Location = new System.Drawing.Point(194, 145);
+            btnSave.Location = new System.Drawing.Point(214, 145);
             btnSave.Name = "btnSave";
             btnSave.Size = new System.Drawing.Size(75, 25);
             btnSave.Text = "Save";
@@ -157,7 +157,7 @@ namespace ValroRa.Forms
             // 
             // btnClose
             // 
-            btnClose.Location = new System.Drawing.Point(275, 145);
+            btnClose.Location = new System.Drawing.Point(295, 145);
             btnClose.Name = "btnClose";
             btnClose.Size = new System.Drawing.Size(75, 25);
             btnClose.Text = "Cancel";
@@ -167,7 +167,7 @@ namespace ValroRa.Forms
             // 
             AcceptButton = btnSave;
             CancelButton = btnClose;
-            ClientSize = new System.Drawing.Size(364, 182);
+            ClientSize = new System.Drawing.Size(384, 182);
             Controls.Add(lblBook);
             Controls.Add(cmbBook);
             Controls.Add(lblQTY);
