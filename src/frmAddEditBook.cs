@@ -182,6 +182,16 @@ namespace ValroRa.Forms
             lbSelectedAuthor.Items.Clear();
             dgvCategories.Rows.Clear();
             lbKeyword.Items.Clear();
+            rtbSummary.Clear();
+            tbFirstName.Clear();
+            tbMiddleName.Clear();
+            tbLastName.Clear();
+            btnAddAuthor.Enabled = lbAuthor.Items.Count > 0;
+            // The previous book's cover goes too, from the screen and from the shared record that
+            // save falls back to when no file is picked.
+            picBookCover.Image = Properties.Resources.books3;
+            ofdBookCover.FileName = string.Empty;
+            InstantObject.bookInfo.BookCover = null;
             // A new list is needed so that category picks from a previous book do not carry over
             // into the next add.
             CategoryInfo = new List<CategoryInfo>();

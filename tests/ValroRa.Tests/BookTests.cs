@@ -30,13 +30,10 @@ public class BookTests
     }
 
     static string Rows(string sql) => string.Join(",", DataAccess.GetTable(sql).Rows.Cast<DataRow>().Select(r => r[0]));
-    static string Links() => Rows(@"SELECT GROUP_CONCAT(AuthorID ORDER BY AuthorID SEPARATOR ' ') FROM AuthorBooks UNION ALL
-        SELECT GROUP_CONCAT(CategoryID ORDER BY CategoryID SEPARATOR ' ') FROM CategoryBooks UNION ALL SELECT GROUP_CONCAT(Keyword ORDER BY Keyword SEPARATOR ' ') FROM Keywords");
+    static string Links() => Rows(@"SELECT GROUP_CONCAT(AuthorID ORDER BY AuthorID SEPARATOR ' ') FROM AuthorBooks WHERE BookID = 1 UNION ALL
+        SELECT GROUP_CONCAT(CategoryID ORDER BY CategoryID SEPARATOR ' ') FROM CategoryBooks WHERE BookID = 1 UNION ALL SELECT GROUP_CONCAT(Keyword ORDER BY Keyword SEPARATOR ' ') FROM Keywords WHERE BookID = 1");
     static string Items(Form f, string list) => string.Join(",", C<ListBox>(f, list).Items.Cast<object>().Select(i => (i as AuthorInfo)?.FullName ?? i));
-    /// <summary>
-    /// Ui.Run that answers message boxes Yes, and closes a dialog whose work fails so that the
-    /// failure ends the test instead of leaving the dialog open.
-    /// </summary>
+    // Ui.Run answering message boxes Yes; a dialog whose work fails is closed and the failure rethrown.
     static List<string> Work(Action start, Func<Form, DialogResult?> onForm)
     {
         Exception error = null;
@@ -137,6 +134,13 @@ public class BookTests
                 Save(f);
 
                 Assert.Equal("0", C<TextBox>(f, "tbBookName").Text + Items(f, "lbSelectedAuthor") + Items(f, "lbKeyword") + C<DataGridView>(f, "dgvCategories").Rows.Count);
+                Type(f, "tbBookName", "Next");
+                Type(f, "tbBarCode", "2");
+                Type(f, "tbBookPrice", "1");
+                Select(f, "lbAuthor");
+                Assert.True(C<Button>(f, "btnAddAuthor").Enabled);
+                Ui.Click(f, "btnAddAuthor_Click");
+                Save(f);
                 return DialogResult.Cancel;
             });
             var grid = C<DataGridView>(books, "dgvBooks");
@@ -144,7 +148,8 @@ public class BookTests
             Assert.Equal(new Size(40, 60), ((Image)grid["dgvcBookCover", 0].Value).Size);
         }
         Assert.Equal("New book|978-1|12.50|0|A summary|" + new FileInfo(cover).Length,
-            Rows("SELECT CONCAT_WS('|', BookName, ISBN, BookPrice, AllowBorrow, Summary, LENGTH(BookCover)) FROM Books"));
+            Rows("SELECT CONCAT_WS('|', BookName, ISBN, BookPrice, AllowBorrow, Summary, LENGTH(BookCover)) FROM Books WHERE BookID = 1"));
+        Assert.Equal("Next||none", Rows("SELECT CONCAT_WS('|', BookName, Summary, IFNULL(LENGTH(BookCover), 'none')) FROM Books WHERE BookID = 2"));
         Assert.Equal("2 3,1 2,poetry verse", Links());
     }
 
