@@ -33,19 +33,7 @@ public class BookTests
     static string Links() => Rows(@"SELECT GROUP_CONCAT(AuthorID ORDER BY AuthorID SEPARATOR ' ') FROM AuthorBooks WHERE BookID = 1 UNION ALL
         SELECT GROUP_CONCAT(CategoryID ORDER BY CategoryID SEPARATOR ' ') FROM CategoryBooks WHERE BookID = 1 UNION ALL SELECT GROUP_CONCAT(Keyword ORDER BY Keyword SEPARATOR ' ') FROM Keywords WHERE BookID = 1");
     static string Items(Form f, string list) => string.Join(",", C<ListBox>(f, list).Items.Cast<object>().Select(i => (i as AuthorInfo)?.FullName ?? i));
-    // Ui.Run answering message boxes Yes; a dialog whose work fails is closed and the failure rethrown.
-    static List<string> Work(Action start, Func<Form, DialogResult?> onForm)
-    {
-        Exception error = null;
-        var messages = Ui.Run(start, f =>
-        {
-            if (f.GetType().Name == "MessageBoxForm") return DialogResult.Yes;
-            try { return onForm(f); }
-            catch (Exception ex) { error = error ?? ex; return DialogResult.Cancel; }
-        });
-        if (error != null) throw error;
-        return messages;
-    }
+    static List<string> Work(Action start, Func<Form, DialogResult?> onForm) => Ui.Run(start, f => f.GetType().Name == "MessageBoxForm" ? DialogResult.Yes : onForm(f));
     static T C<T>(Form f, string name) => Ui.Get<T>(f, name);
     static void Type(Form f, string box, string text) => C<TextBoxBase>(f, box).Text = text;
 
