@@ -335,7 +335,7 @@ namespace ValroRa.Forms
                 // The stored value is prefixed with "mailto:" so the shell opens the default mail
                 // client. Blank values do nothing.
                 if (!string.IsNullOrWhiteSpace(link))
-                    OpenLink("mailto:" + link);
+                    Process.Start("mailto:" + link);
             }
             #endregion
 
@@ -344,21 +344,11 @@ namespace ValroRa.Forms
             {
                 var link = Convert.ToString(dgvAuthors[e.ColumnIndex, e.RowIndex].Value);
                 if (!string.IsNullOrWhiteSpace(link) && TryGetWebUri(link, out Uri webUri))
-                    OpenLink(webUri.AbsoluteUri);
+                    Process.Start(webUri.AbsoluteUri);
             }
             #endregion
         }
         #endregion
-
-        /// <summary>
-        /// Opens the address with the program the system has for it. Without one, Process.Start
-        /// throws, so a message is shown instead of an unhandled exception.
-        /// </summary>
-        private void OpenLink(string address)
-        {
-            try { Process.Start(address); }
-            catch (Exception ex) { ShowErrorMessage(ex.Message); }
-        }
 
         /// <summary>
         /// Builds an http(s) address from a website value, adding "http://" when no scheme is given

@@ -329,30 +329,14 @@ namespace ValroRa.Forms
                 // The "mailto:" prefix hands the address to the system's default mail handler.
                 // Blank cells are ignored.
                 if (!string.IsNullOrWhiteSpace(tmpStr))
-                    OpenLink(@"mailto:" + tmpStr);
+                    System.Diagnostics.Process.Start(@"mailto:" + tmpStr);
             }
             else if (e.ColumnIndex == ColIdxWebSite)
             {
                 string tmpStr = Convert.ToString(dgvPublishers[e.ColumnIndex, e.RowIndex].Value);
                 Uri webUri;
                 if (!string.IsNullOrWhiteSpace(tmpStr) && TryGetWebUri(tmpStr, out webUri))
-                    OpenLink(webUri.AbsoluteUri);
-            }
-        }
-
-        /// <summary>
-        /// Opens the address with the program the system has for it. Without one, Process.Start
-        /// throws, so a message is shown instead of an unhandled exception.
-        /// </summary>
-        private void OpenLink(string address)
-        {
-            try
-            {
-                System.Diagnostics.Process.Start(address);
-            }
-            catch (Exception ex)
-            {
-                ShowErrorMessage(ex.Message);
+                    System.Diagnostics.Process.Start(webUri.AbsoluteUri);
             }
         }
 
