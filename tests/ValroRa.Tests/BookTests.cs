@@ -118,6 +118,9 @@ public class BookTests
                 Ui.Click(f, "ctsBtnSelectCategory_Click");
                 Keyword(f, "poetry");
                 Keyword(f, "verse");
+                // Mono's file dialog opens in the folder it used last, and a folder that no longer
+                // exists makes it refuse the typed file name; the cover's own folder always exists.
+                C<OpenFileDialog>(f, "ofdBookCover").InitialDirectory = Path.GetDirectoryName(cover);
                 Ui.Click(f, "picBookCover_DoubleClick");
                 Save(f);
 
@@ -138,6 +141,7 @@ public class BookTests
         Assert.Equal("New book|978-1|12.50|0|A summary|" + new FileInfo(cover).Length,
             Rows("SELECT CONCAT_WS('|', BookName, ISBN, BookPrice, AllowBorrow, Summary, LENGTH(BookCover)) FROM Books WHERE BookID = 1"));
         Assert.Equal("Next||none", Rows("SELECT CONCAT_WS('|', BookName, Summary, IFNULL(LENGTH(BookCover), 'none')) FROM Books WHERE BookID = 2"));
+        File.Delete(cover);
         Assert.Equal("2 3,1 2,poetry verse", Links());
     }
 
