@@ -11,6 +11,18 @@ namespace ValroRa.Classes
     /// </summary>
     public class frmBaseForm : Form
     {
+        private Form ownerSetByCaller;
+
+        /// <summary>
+        /// The Owner that the caller set. Mono's ShowDialog replaces Form.Owner with the active
+        /// window (the main window when it has the focus), so the caller's is kept here.
+        /// </summary>
+        public new Form Owner
+        {
+            get { return ownerSetByCaller; }
+            set { base.Owner = ownerSetByCaller = value; }
+        }
+
         public void ShowErrorMessage(string message)
         {
             MessageBox.Show(message, UIResource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);

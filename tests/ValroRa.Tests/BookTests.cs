@@ -146,6 +146,43 @@ public class BookTests
     }
 
     [Fact]
+    public void ABookAddedFromTheOpenListWhileTheMainWindowHasTheFocusIsListedWithItsAuthor()
+    {
+        // Inside Application.Run, as Program.Main runs it, and with the X input focus on the main
+        // window, as a window manager gives it: Mono's ShowDialog then makes the main window the
+        // dialog's Owner in place of the list that set itself as Owner.
+        Exception failure = null;
+        using (var main = new frmMain())
+        {
+            main.Shown += (s, e) =>
+            {
+                try
+                {
+                    Ui.Click(main, "tsmiShowBooks_Click");
+                    var books = (frmBooks)main.MdiChildren.Single();
+                    System.Diagnostics.Process.Start("xdotool", "windowfocus --sync " + main.Handle).WaitForExit();
+                    Work(() => Ui.Click(books, "tsBtnAddBook_Click"), f =>
+                    {
+                        Type(f, "tbBookName", "Focused");
+                        Type(f, "tbBarCode", "1");
+                        Type(f, "tbBookPrice", "1");
+                        Select(f, "lbAuthor");
+                        Ui.Click(f, "btnAddAuthor_Click");
+                        Save(f);
+                        return DialogResult.Cancel;
+                    });
+                    Assert.Equal("Focused", C<DataGridView>(books, "dgvBooks")["dgvcBookName", 0].Value);
+                }
+                catch (Exception ex) { failure = ex; }
+                Work(() => Ui.Click(main, "tsmiLogOff_Click"), f => null);
+            };
+            Application.Run(main);
+        }
+        if (failure != null) throw failure;
+        Assert.Equal("1", Rows("SELECT AuthorID FROM AuthorBooks"));
+    }
+
+    [Fact]
     public void EditingRewritesTheAuthorsCategoriesAndKeywordsAndTheDialogShowsThemAgain()
     {
         AddBook("Old");
