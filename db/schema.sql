@@ -77,7 +77,8 @@ CREATE TABLE IF NOT EXISTS CategoryBooks (
 ) CHARACTER SET utf8mb4;
 
 CREATE TABLE IF NOT EXISTS Keywords (
-  BookID INT NOT NULL, Keyword VARCHAR(100) NOT NULL,
+  -- Binary collation: keywords that differ only in letter case ("Sea", "sea") are two keywords.
+  BookID INT NOT NULL, Keyword VARCHAR(100) COLLATE utf8mb4_bin NOT NULL,
   PRIMARY KEY (BookID, Keyword),
   FOREIGN KEY (BookID) REFERENCES Books (BookID) ON DELETE CASCADE
 ) CHARACTER SET utf8mb4;

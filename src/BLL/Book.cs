@@ -128,7 +128,7 @@ namespace ValroRa.BLL
             Add(publisher, "p.PublisherName LIKE {0}", Like(publisher));
             Add(language, "l.LangName LIKE {0}", Like(language));
             Add(category, "EXISTS (SELECT 1 FROM CategoryBooks cb JOIN Categories c ON c.CategoryID = cb.CategoryID WHERE cb.BookID = b.BookID AND c.CategoryName LIKE {0})", Like(category));
-            Add(keyword, "EXISTS (SELECT 1 FROM Keywords k WHERE k.BookID = b.BookID AND k.Keyword LIKE {0})", Like(keyword));
+            Add(keyword, "EXISTS (SELECT 1 FROM Keywords k WHERE k.BookID = b.BookID AND k.Keyword COLLATE utf8mb4_general_ci LIKE {0})", Like(keyword));
             Add(publishYear, "b.PublishYear = {0}", publishYear.Trim());
             return DataAccess.GetTable(SearchSelect + (conditions.Count > 0 ? " WHERE " + string.Join(" AND ", conditions) : "") + " ORDER BY b.BookID", values.ToArray());
         }

@@ -116,8 +116,9 @@ public class BookTests
                 Type(f, "tbLastName", "M");
                 Ui.Click(f, "btnAddAuthor_Click");
                 Ui.Click(f, "ctsBtnSelectCategory_Click");
-                Keyword(f, "poetry");
-                Keyword(f, "verse");
+                // Differ only in letter case: two keywords, saved with the book once.
+                Keyword(f, "Sea");
+                Keyword(f, "sea");
                 // Mono's file dialog opens in the folder it used last, and a folder that no longer
                 // exists makes it refuse the typed file name; the cover's own folder always exists.
                 C<OpenFileDialog>(f, "ofdBookCover").InitialDirectory = Path.GetDirectoryName(cover);
@@ -142,7 +143,7 @@ public class BookTests
             Rows("SELECT CONCAT_WS('|', BookName, ISBN, BookPrice, AllowBorrow, Summary, LENGTH(BookCover)) FROM Books WHERE BookID = 1"));
         Assert.Equal("Next||none", Rows("SELECT CONCAT_WS('|', BookName, Summary, IFNULL(LENGTH(BookCover), 'none')) FROM Books WHERE BookID = 2"));
         File.Delete(cover);
-        Assert.Equal("2 3,1 2,poetry verse", Links());
+        Assert.Equal("2 3,1 2,Sea sea", Links());
     }
 
     [Fact]

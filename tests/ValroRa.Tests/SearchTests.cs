@@ -126,7 +126,7 @@ namespace ValroRa.Tests
                 Assert.Equal(new[] { 3 }, Advanced(form, "tbPublisher", "o'reilly"));
                 Assert.Equal(new[] { 1, 4 }, Advanced(form, "tbLanguage", "Arabic"));
                 Assert.Equal(new[] { 2, 5 }, Advanced(form, "tbCategory", "novel"));
-                Assert.Equal(new[] { 2, 4 }, Advanced(form, "tbKeyword", "sea"));
+                Assert.Equal(new[] { 2, 4 }, Advanced(form, "tbKeyword", "Sea"));
                 Assert.Equal(new[] { 1, 4 }, Advanced(form, "tbPublishYear", "2001"));
 
                 Assert.Equal(new[] { 4 }, Advanced(form, "tbPublisher", "Penguin", "tbLanguage", "Arabic"));
