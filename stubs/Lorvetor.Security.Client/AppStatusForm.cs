@@ -10,7 +10,8 @@ namespace Lorvetor.Security.Client.WinForms
     {
         public AppStatusForm(string title, string activationCode, DateTime expiryDate, int level, string prefix, string subKey, string serialNo)
         {
-            bool activated = !string.IsNullOrEmpty(activationCode);
+            // Level 0 is the trial, also when a stored code was refused.
+            bool activated = level > 0;
 
             Text = title;
             FormBorderStyle = FormBorderStyle.FixedDialog;
