@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Reporting.WinForms (the ReportViewer control), which has no package here.
-// It renders a report as a title label plus a read-only grid: one column per Field of the first
-// DataSet in the .rdlc definition, one row per item of the ReportDataSource with that DataSet's name.
+// It renders a report as a title label plus a read-only grid: one column per Field of the DataSet
+// in the .rdlc definition, one row per row of the DataTable, or item of the List<T>, given as the
+// ReportDataSource with that DataSet's name.
 // Layout, expressions, parameters, grouping and printing of real reports are not supported.
 using System;
 using System.Collections;
@@ -9,7 +10,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
@@ -23,28 +23,14 @@ namespace Microsoft.Reporting.WinForms
             Value = value;
         }
 
-        public string Name { get; set; }
+        public string Name { get; }
 
-        public object Value { get; set; }
+        public object Value { get; }
     }
 
     public class LocalReport
     {
-        private string reportEmbeddedResource;
-        private XDocument loadedDefinition;
-
-        /// <summary>
-        /// Manifest resource name of the .rdlc file. Setting it replaces a definition loaded from a stream.
-        /// </summary>
-        public string ReportEmbeddedResource
-        {
-            get { return reportEmbeddedResource; }
-            set
-            {
-                reportEmbeddedResource = value;
-                loadedDefinition = null;
-            }
-        }
+        internal XDocument Definition { get; private set; }
 
         public string DisplayName { get; set; }
 
@@ -52,73 +38,10 @@ namespace Microsoft.Reporting.WinForms
 
         /// <summary>
         /// Reads the whole .rdlc definition from the stream now; the stream is not closed.
-        /// It replaces ReportEmbeddedResource.
         /// </summary>
         public void LoadReportDefinition(Stream s)
         {
-            loadedDefinition = XDocument.Load(s);
-            reportEmbeddedResource = null;
-        }
-
-        /// <summary>The report definition, or null when none is set or the resource is not found.</summary>
-        internal XDocument GetDefinition()
-        {
-            if (loadedDefinition != null)
-            {
-                return loadedDefinition;
-            }
-            if (string.IsNullOrEmpty(reportEmbeddedResource))
-            {
-                return null;
-            }
-
-            Stream stream = OpenResource(Assembly.GetEntryAssembly(), reportEmbeddedResource);
-            Assembly[] assemblies = AppDomain.CurrentDomain.GetAssemblies();
-            foreach (Assembly assembly in assemblies)
-            {
-                if (stream == null)
-                {
-                    stream = OpenResource(assembly, reportEmbeddedResource);
-                }
-            }
-            // Last resort: a resource whose name ends with "." + the given name, e.g. "ShowBooks.rdlc".
-            foreach (Assembly assembly in assemblies)
-            {
-                if (stream == null && !assembly.IsDynamic)
-                {
-                    string match = assembly.GetManifestResourceNames()
-                        .FirstOrDefault(n => n.EndsWith("." + reportEmbeddedResource, StringComparison.OrdinalIgnoreCase));
-                    if (match != null)
-                    {
-                        stream = assembly.GetManifestResourceStream(match);
-                    }
-                }
-            }
-
-            if (stream == null)
-            {
-                return null;
-            }
-            using (stream)
-            {
-                return XDocument.Load(stream);
-            }
-        }
-
-        private static Stream OpenResource(Assembly assembly, string name)
-        {
-            if (assembly == null || assembly.IsDynamic)
-            {
-                return null;
-            }
-            try
-            {
-                return assembly.GetManifestResourceStream(name);
-            }
-            catch (Exception)
-            {
-                return null;
-            }
+            Definition = XDocument.Load(s);
         }
     }
 
@@ -133,10 +56,7 @@ namespace Microsoft.Reporting.WinForms
             grid.Dock = DockStyle.Fill;
             grid.ReadOnly = true;
             grid.AllowUserToAddRows = false;
-            grid.AllowUserToDeleteRows = false;
-            grid.AutoGenerateColumns = false;
             grid.RowHeadersVisible = false;
-            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
 
             titleLabel = new Label();
@@ -154,105 +74,24 @@ namespace Microsoft.Reporting.WinForms
 
         /// <summary>
         /// Renders the report: title from LocalReport.DisplayName, grid built from the definition's
-        /// first DataSet and the data source of the same name.
+        /// DataSet and the data source of the same name.
         /// </summary>
         public void RefreshReport()
         {
             titleLabel.Text = LocalReport.DisplayName;
-            grid.Rows.Clear();
-            grid.Columns.Clear();
-
-            XDocument definition = LocalReport.GetDefinition();
-            XElement dataSet = definition == null ? null
-                : definition.Descendants().FirstOrDefault(e => e.Name.LocalName == "DataSet");
-            if (dataSet == null)
-            {
-                titleLabel.Text = LocalReport.DisplayName + " (report definition or DataSet not found)";
-                return;
-            }
-
-            string dataSetName = (string)dataSet.Attribute("Name");
-            List<string> headers = new List<string>();
+            XElement dataSet = LocalReport.Definition.Descendants().First(e => e.Name.LocalName == "DataSet");
             List<string> dataFields = new List<string>();
-            XElement fields = dataSet.Elements().FirstOrDefault(e => e.Name.LocalName == "Fields");
-            if (fields != null)
+            foreach (XElement field in dataSet.Descendants().Where(e => e.Name.LocalName == "Field"))
             {
-                foreach (XElement field in fields.Elements().Where(e => e.Name.LocalName == "Field"))
-                {
-                    string name = (string)field.Attribute("Name");
-                    XElement dataField = field.Elements().FirstOrDefault(e => e.Name.LocalName == "DataField");
-                    headers.Add(name);
-                    dataFields.Add(dataField != null ? dataField.Value.Trim() : name);
-                }
+                grid.Columns.Add("col" + dataFields.Count, (string)field.Attribute("Name"));
+                dataFields.Add(field.Elements().First(e => e.Name.LocalName == "DataField").Value.Trim());
             }
 
-            for (int i = 0; i < headers.Count; i++)
+            object data = LocalReport.DataSources.First(d => d.Name == (string)dataSet.Attribute("Name")).Value;
+            foreach (object item in data is DataTable table ? table.Rows : (IEnumerable)data)
             {
-                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-                column.Name = "col" + i;
-                column.HeaderText = headers[i];
-                column.ReadOnly = true;
-                grid.Columns.Add(column);
+                grid.Rows.Add(dataFields.Select(f => Format(item is DataRow row ? row[f] : item.GetType().GetProperty(f).GetValue(item, null))).ToArray());
             }
-
-            ReportDataSource source = LocalReport.DataSources.FirstOrDefault(d => d != null && d.Name == dataSetName);
-            if (source == null)
-            {
-                titleLabel.Text = LocalReport.DisplayName + " (no data source named " + dataSetName + ")";
-                return;
-            }
-            if (headers.Count == 0)
-            {
-                return;
-            }
-
-            foreach (object item in GetItems(source.Value))
-            {
-                string[] cells = new string[dataFields.Count];
-                for (int i = 0; i < dataFields.Count; i++)
-                {
-                    cells[i] = Format(GetFieldValue(item, dataFields[i]));
-                }
-                grid.Rows.Add(cells);
-            }
-        }
-
-        private static IEnumerable GetItems(object value)
-        {
-            if (value is DataTable table)
-            {
-                return table.Rows;
-            }
-            if (value is IEnumerable items && !(value is string))
-            {
-                return items;
-            }
-            return new object[0];
-        }
-
-        private static object GetFieldValue(object item, string dataField)
-        {
-            if (item == null || string.IsNullOrEmpty(dataField))
-            {
-                return null;
-            }
-            if (item is DataRowView rowView)
-            {
-                item = rowView.Row;
-            }
-            if (item is DataRow row)
-            {
-                if (row.RowState == DataRowState.Deleted || !row.Table.Columns.Contains(dataField))
-                {
-                    return null;
-                }
-                return row[dataField];
-            }
-
-            PropertyInfo[] properties = item.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
-            PropertyInfo property = properties.FirstOrDefault(p => p.Name == dataField && p.GetIndexParameters().Length == 0)
-                ?? properties.FirstOrDefault(p => string.Equals(p.Name, dataField, StringComparison.OrdinalIgnoreCase) && p.GetIndexParameters().Length == 0);
-            return property == null ? null : property.GetValue(item, null);
         }
 
         private static string Format(object value)
