@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using MySqlConnector;
 using ValroRa.Classes;
@@ -14,11 +12,6 @@ namespace ValroRa.Forms.Tools
     /// </summary>
     public class frmRestoreInfo : frmBaseForm
     {
-        /// <summary>
-        /// The first line that MySqlBackup.ExportToFile writes; a file without it is not a backup.
-        /// </summary>
-        const string BackupHeader = "-- MySqlBackup.NET";
-
         public frmRestoreInfo()
         {
             InitializeComponent();
@@ -115,13 +108,6 @@ namespace ValroRa.Forms.Tools
 
         private void btnRestore_Click(object sender, EventArgs e)
         {
-            string fileName = tbFilePath.Text.Trim();
-            // Checked before anything is imported, so a wrong file changes nothing.
-            if (!File.Exists(fileName) || !(File.ReadLines(fileName).FirstOrDefault() ?? "").StartsWith(BackupHeader))
-            {
-                ShowErrorMessage(UIResource.InvalidBackupFile);
-                return;
-            }
             if (ShowQuestionMessage(UIResource.RestoreConfirmation) == DialogResult.No)
             {
                 return;
@@ -133,7 +119,10 @@ namespace ValroRa.Forms.Tools
                 using (var backup = new MySqlBackup(command))
                 {
                     connection.Open();
-                    backup.ImportFromFile(fileName);
+                    backup.ImportFromFile(tbFilePath.Text.Trim());
+                    // The import keeps a failed statement's error in LastError instead of throwing it.
+                    if (backup.LastError != null)
+                        throw backup.LastError;
                 }
             }
             catch (Exception ex)

@@ -142,8 +142,6 @@ namespace ValroRa.Properties
 
         public static string RestoreConfirmation => ResourceManager.GetString("RestoreConfirmation", resourceCulture);
 
-        public static string InvalidBackupFile => ResourceManager.GetString("InvalidBackupFile", resourceCulture);
-
         public static string BackupDone => ResourceManager.GetString("BackupDone", resourceCulture);
 
         public static string RestoreDone => ResourceManager.GetString("RestoreDone", resourceCulture);

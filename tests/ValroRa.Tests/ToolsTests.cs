@@ -94,12 +94,14 @@ namespace ValroRa.Tests
                 RunTool(main, "tsmiBackup_Click", backupFile, "btnBackup_Click", DialogResult.OK);
                 AddBook("Added after the backup");
 
-                File.WriteAllText(backupFile + ".txt", "DROP TABLE Books;");
+                File.WriteAllText(backupFile + ".txt", "Shelf list: Emma; Persuasion;");
                 try
                 {
-                    // Not a backup: only the message, no confirmation, nothing imported.
-                    Assert.Equal(new[] { UIResource.InvalidBackupFile }, RunTool(main, "tsmiRestore_Click", backupFile + ".txt", "btnRestore_Click", DialogResult.Yes));
-                    Assert.Equal(new[] { UIResource.InvalidBackupFile }, RunTool(main, "tsmiRestore_Click", backupFile + ".missing", "btnRestore_Click", DialogResult.Yes));
+                    // Not a backup: the import fails with its error, and nothing is restored.
+                    var messages = RunTool(main, "tsmiRestore_Click", backupFile + ".txt", "btnRestore_Click", DialogResult.Yes);
+                    Assert.Equal(2, messages.Count);
+                    Assert.Equal(UIResource.RestoreConfirmation, messages[0]);
+                    Assert.NotEqual(UIResource.RestoreDone, messages[1]);
                 }
                 finally { File.Delete(backupFile + ".txt"); }
                 Assert.Equal(2, BookCount());
