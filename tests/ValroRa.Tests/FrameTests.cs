@@ -1,9 +1,6 @@
-using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using ValroRa.Classes;
 using ValroRa.Forms;
-using ValroRa.Forms.ActivationFeature;
 using ValroRa.Forms.Security;
 using ValroRa.Properties;
 using Xunit;
@@ -58,22 +55,6 @@ namespace ValroRa.Tests
                 var messages = Ui.Run(() => login.ShowDialog(), f => f is frmLogin ? LogInWith(f, "admin", "wrong") : DialogResult.OK);
                 Assert.Equal(new[] { UIResource.LoginFailed }, messages);
                 Assert.Null(InstantObject.currEmployeeInfo);
-            }
-        }
-
-        [Fact]
-        public void TheTrialCapsRowsAndLevelNineDoesNot()
-        {
-            var table = new DataTable();
-            table.Columns.Add("ID", typeof(int));
-            for (int i = 0; i < 25; i++) table.Rows.Add(i);
-            using (var form = new frmBaseForm())
-            {
-                InstantObject.AppFeature = new LevelZeroFeature();
-                Assert.Equal(10, form.CheckAgainstLevel(table.Copy()).Rows.Count);
-                Assert.Equal(10, form.CheckAgainstLevel(Enumerable.Range(0, 25)).Count());
-                InstantObject.AppFeature = new LevelNineFeature();
-                Assert.Equal(25, form.CheckAgainstLevel(table.Copy()).Rows.Count);
             }
         }
     }

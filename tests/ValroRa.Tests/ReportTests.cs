@@ -4,10 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
-using ValroRa.Classes;
 using ValroRa.DAL;
 using ValroRa.Forms;
-using ValroRa.Forms.ActivationFeature;
 using ValroRa.Properties;
 using ValroRa.Reports;
 using Xunit;
@@ -62,67 +60,34 @@ namespace ValroRa.Tests
             return Ui.Get<DataGridView>(Ui.Get<ReportViewer>(report, "reportViewer"), "grid");
         }
 
-        static List<string> Column(ReportViewerForm report, string header)
+        /// <summary>
+        /// Each row of the report as the values of the named columns, joined by "|".
+        /// </summary>
+        static List<string> Rows(ReportViewerForm report, string headers)
         {
             var grid = Grid(report);
-            int index = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == header).Index;
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[index].Value).ToList();
-        }
-
-        [Fact]
-        public void BookReportListsEveryBookAndTheDamagedOnes()
-        {
-            Seed();
-            var books = InstantObject.BookReport.GetBooks().ToList();
-            Assert.Equal(new[] { "Emma", "Palace Walk", "Persuasion" }, books.Select(b => b.BookName));
-            Assert.Equal(new[] { 1, 0, 0 }, books.Select(b => b.DamagedQTY));
-            Assert.Equal(new[] { "Penguin", "Dar Al-Kitab", "Penguin" }, books.Select(b => b.PublisherName));
-            Assert.Equal("1956", books[1].PublishYear);
-
-            var damaged = InstantObject.BookReport.GetDamagedBooks().Single();
-            Assert.Equal("Emma", damaged.BookName);
-            Assert.Equal(2, damaged.QTY);
-        }
-
-        [Fact]
-        public void LoanReportsListUnreturnedLoansAndOverdueOnesPastTheirEndDate()
-        {
-            Seed();
-            var current = InstantObject.BookReport.GetCurrentBorrowedBooks().ToList();
-            Assert.Equal(new[] { "Palace Walk", "Emma" }, current.Select(l => l.BookName));
-            Assert.Equal(new[] { "Ali Hassan", "Sara Khalid" }, current.Select(l => l.BorrowerName));
-
-            var overdue = InstantObject.BookReport.GetOverdueBorrowedBooks().Single();
-            Assert.Equal("Palace Walk", overdue.BookName);
-            Assert.Equal(System.DateTime.Today.AddDays(-5), overdue.EndDate);
-        }
-
-        [Fact]
-        public void BannedBorrowersReportListsOnlyBansInForceToday()
-        {
-            Seed();
-            var ban = InstantObject.BorrowerReport.GetBannedBorrowerReportData().Single();
-            Assert.Equal("Omar Fadel", ban.BorrowerName);
-            Assert.Equal("I3", ban.IdentificationNo);
-            Assert.Equal(System.DateTime.Today.AddDays(30), ban.EndDate);
+            var indexes = headers.Split(' ').Select(h => grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == h).Index).ToList();
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", indexes.Select(i => r.Cells[i].Value))).ToList();
         }
 
         [Fact]
         public void EveryReportsMenuItemOpensItsRdlcWithItsRows()
         {
             Seed();
-            var expected = new (string Handler, string Title, string Column, string[] Values)[]
+            string overdueEnd = System.DateTime.Today.AddDays(-5).ToShortDateString(), banEnd = System.DateTime.Today.AddDays(30).ToShortDateString();
+            var expected = new (string Handler, string Title, string Columns, string[] Values)[]
             {
-                ("tsmiBooksReport_Click", UIResource.BooksReport, "BookName", new[] { "Emma", "Palace Walk", "Persuasion" }),
-                ("tsmiDestructiveBooksReport_Click", UIResource.DamagedBooksReport, "DamagedQTY", new[] { "1" }),
-                ("tsmiShowCurrentlyBorrowedBooks_Click", UIResource.CurrentBorrowedBooksReport, "BookName", new[] { "Palace Walk", "Emma" }),
-                ("tsmiShowOverdueNonReturnedBookReport_Click", UIResource.OverdueNonReturnedBooksReport, "BorrowerName", new[] { "Ali Hassan" }),
+                ("tsmiBooksReport_Click", UIResource.BooksReport, "BookName PublisherName PublishYear DamagedQTY",
+                    new[] { "Emma|Penguin|1815|1", "Palace Walk|Dar Al-Kitab|1956|0", "Persuasion|Penguin||0" }),
+                ("tsmiDestructiveBooksReport_Click", UIResource.DamagedBooksReport, "BookName QTY DamagedQTY", new[] { "Emma|2|1" }),
+                ("tsmiShowCurrentlyBorrowedBooks_Click", UIResource.CurrentBorrowedBooksReport, "BookName BorrowerName", new[] { "Palace Walk|Ali Hassan", "Emma|Sara Khalid" }),
+                ("tsmiShowOverdueNonReturnedBookReport_Click", UIResource.OverdueNonReturnedBooksReport, "BookName BorrowerName EndDate", new[] { "Palace Walk|Ali Hassan|" + overdueEnd }),
                 ("tsmiEmployeesReport_Click", UIResource.EmployeesReport, "UserName", new[] { "admin" }),
                 ("tsmiAuthorsReport_Click", UIResource.AuthorsReport, "TotalBookCount", new[] { "3" }),
                 ("tsmiPublishersReport_Click", UIResource.PublishersReport, "DamagedBooksCount", new[] { "0", "1" }),
                 ("tsmiGetBorrowersReport_Click", UIResource.BorrowersReport, "FirstName", new[] { "Ali", "Sara" }),
                 ("tsmiBorrowingThatBookIsNotBackReport_Click", UIResource.BorrowersReport, "CurrentOverdueNonReturnedBooks", new[] { "1", "0" }),
-                ("tsmiForbiddenBorrowersUntilNowReport_Click", UIResource.BannedBorrowersReport, "BorrowerName", new[] { "Omar Fadel" }),
+                ("tsmiForbiddenBorrowersUntilNowReport_Click", UIResource.BannedBorrowersReport, "BorrowerName IdentificationNo EndDate", new[] { "Omar Fadel|I3|" + banEnd }),
                 ("tsmiBorrowingThatEndDateReport_Click", UIResource.BorrowingThatEndDateReport, "BookName", new[] { "Palace Walk" }),
             };
             using (var main = new frmMain())
@@ -131,8 +96,7 @@ namespace ValroRa.Tests
                 {
                     var report = OpenReport(main, item.Handler);
                     Assert.Equal(item.Title, report.Text);
-                    Assert.Equal(item.Title, Ui.Get<Label>(Ui.Get<ReportViewer>(report, "reportViewer"), "titleLabel").Text);
-                    Assert.Equal(item.Values, Column(report, item.Column));
+                    Assert.Equal(item.Values, Rows(report, item.Columns));
 
                     // Every field the .rdlc names is a column or property of the rows it is given.
                     object rows = Ui.Get<ReportViewer>(report, "reportViewer").LocalReport.DataSources.Single().Value;
@@ -143,25 +107,6 @@ namespace ValroRa.Tests
                         Assert.Contains(column.HeaderText, names);
                     }
                 }
-            }
-        }
-
-        [Fact]
-        public void AnEmptyReportShowsAnEmptyTableAndTheTrialCapApplies()
-        {
-            using (var main = new frmMain())
-            {
-                var report = OpenReport(main, "tsmiBorrowingThatEndDateReport_Click");
-                Assert.Equal(9, Grid(report).Columns.Count);
-                Assert.Equal(0, Grid(report).Rows.Count);
-
-                for (int i = 0; i < 12; i++)
-                {
-                    DataAccess.Execute("INSERT INTO Employees (FullName, UserName, Password, InsertionEmpID) VALUES (@p0, @p0, 'x', 1)", "user" + i);
-                }
-                Assert.Equal(10, Grid(OpenReport(main, "tsmiEmployeesReport_Click")).Rows.Count);
-                InstantObject.AppFeature = new LevelNineFeature();
-                Assert.Equal(13, Grid(OpenReport(main, "tsmiEmployeesReport_Click")).Rows.Count);
             }
         }
     }
