@@ -81,7 +81,11 @@ public class BookTests
     [Fact]
     public void ABookAddedOnAllTabsShowsInTheOpenListAndTheFormClears()
     {
-        string cover = Path.GetTempFileName();
+        // A folder of its own: Mono's file dialog makes thumbnails of the images in the folder it
+        // shows, and closing it while it makes one hangs (the test's Open click and the thumbnail
+        // thread wait for each other). The cover's name has no image extension, so none is made.
+        string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        string cover = Path.Combine(folder, "cover");
         using (var bmp = new Bitmap(40, 60)) bmp.Save(cover, System.Drawing.Imaging.ImageFormat.Png);
         using (var books = new frmBooks())
         {
@@ -142,7 +146,7 @@ public class BookTests
         Assert.Equal("New book|978-1|12.50|0|A summary|" + new FileInfo(cover).Length,
             Rows("SELECT CONCAT_WS('|', BookName, ISBN, BookPrice, AllowBorrow, Summary, LENGTH(BookCover)) FROM Books WHERE BookID = 1"));
         Assert.Equal("Next||none", Rows("SELECT CONCAT_WS('|', BookName, Summary, IFNULL(LENGTH(BookCover), 'none')) FROM Books WHERE BookID = 2"));
-        File.Delete(cover);
+        Directory.Delete(folder, true);
         Assert.Equal("2 3,1 2,Sea sea", Links());
     }
 
