@@ -90,10 +90,10 @@ namespace ValroRa.Forms
 
             try
             {
-                // DeleteSelectedRows already removes the rows from the grid, and the grid then
-                // goes on to remove the row being deleted once this handler returns without
-                // cancelling.
+                // DeleteSelectedRows already removes the rows from the grid, so the grid's own
+                // removal of the row being deleted is cancelled.
                 DeleteSelectedRows();
+                e.Cancel = true;
             }
             catch (Exception ex)
             {
@@ -187,11 +187,15 @@ namespace ValroRa.Forms
             dgvBookedBooks["dgvcEmpID", RowIndex].Value = InstantObject.bookedBookInfo.EmpID;
             dgvBookedBooks["dgvcEmpFullName", RowIndex].Value = InstantObject.employee.GetEmployee(InstantObject.bookedBookInfo.EmpID).FullName;
             dgvBookedBooks["dgvcLastUpdated", RowIndex].Value = InstantObject.bookedBookInfo.LastUpdated;
-            // An end date that was removed during editing leaves the old text in the cell, because
-            // the cell is written only when a date exists.
+            // An end date that was removed during editing empties the cell, as a refresh would, so
+            // tsBtnFixingBorrowing_Click sees the loan as unreturned.
             if (InstantObject.bookedBookInfo.EndBookedDate as DateTime? is DateTime)
             {
                 dgvBookedBooks["dgvcEndBookedDate", RowIndex].Value = InstantObject.bookedBookInfo.EndBookedDate.Value.ToLongDateString();
+            }
+            else
+            {
+                dgvBookedBooks["dgvcEndBookedDate", RowIndex].Value = null;
             }
         }
         /// <summary>
@@ -298,7 +302,7 @@ namespace ValroRa.Forms
         }
         private void tsBtnFixingBorrowing_Click(object sender, EventArgs e)
         {
-            if (dgvBookedBooks.Rows.Count == 0)
+            if (dgvBookedBooks.SelectedRows.Count == 0)
             {
                 ShowInfoMessage(UIResource.EmptyTable);
                 return;

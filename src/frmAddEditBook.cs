@@ -218,9 +218,9 @@ namespace ValroRa.Forms
                 Fill_dgvCategories();
                 Fill_lbKeyword();
 
-                // bookInfo and CategoryInfo are loaded inside the try, but the fields below read
-                // bookInfo after the catch. If the load fails, they are filled from whatever
-                // bookInfo held before.
+                // bookInfo and CategoryInfo are loaded inside the try, and the fields below read
+                // bookInfo after the catch. If the load fails, the fields are left empty rather
+                // than filled from whatever bookInfo held before.
                 InstantObject.bookInfo = InstantObject.book.GetBook(BookID);
                 CategoryInfo = InstantObject.book.GetCategory(BookID);
 
@@ -231,6 +231,7 @@ namespace ValroRa.Forms
             catch(Exception ex)
             {
                 ShowErrorMessage(ex.Message);
+                return;
             }
 
             this.Text = Properties.UIResource.EditInformation;
@@ -561,6 +562,12 @@ namespace ValroRa.Forms
             drv["MiddleName"] = ((AuthorInfo)lbSelectedAuthor.SelectedItem).MiddleName;
             drv["LastName"] = ((AuthorInfo)lbSelectedAuthor.SelectedItem).LastName;
             drv.EndEdit();
+            // An author that the name filter does not match is left out of dvAuthors' view, and
+            // so out of lbAuthor too, which must mirror the view row for row.
+            if (lbAuthor.Items.Count > dvAuthors.Count)
+            {
+                lbAuthor.Items.RemoveAt(lbAuthor.Items.Count - 1);
+            }
 
             // SelectedIndex is still the removed item's index here, since nothing has changed the
             // selection since temp was read.
@@ -580,7 +587,7 @@ namespace ValroRa.Forms
             {
                 lbAuthor.SelectedIndex =0;
             }
-            btnAddAuthor.Enabled=true;
+            btnAddAuthor.Enabled = lbAuthor.Items.Count > 0;
             if(this.lbSelectedAuthor.Items.Count == 0)
             {
                 btnRemoveAuthor.Enabled = false;
@@ -645,13 +652,13 @@ namespace ValroRa.Forms
                 for (int i = 0; i < CategoryInfo.Count; i++)
                 {
                     // The grid row is matched to the list entry by CategoryID, so both stay in
-                    // step. Removing inside the loop means the entry after a removed one is not
-                    // checked in that pass.
+                    // step. The removed row has left the grid and has no cells to read by column
+                    // name, so the search for it ends there.
                     if (CategoryInfo[i].CategoryID == (int)row.Cells["dgvcCategoryID"].Value)
                     {
                         this.CategoryInfo.RemoveAt(i);
                         this.dgvCategories.Rows.Remove(row);
-
+                        break;
                     }
                 }
             }

@@ -248,7 +248,10 @@ namespace ValroRa.Forms
 
             try
             {
+                // DeleteAuthors removes the selected rows itself, so the grid's own removal is
+                // cancelled.
                 DeleteAuthors();
+                e.Cancel = true;
             }
             catch (Exception ex)
             {
@@ -300,7 +303,7 @@ namespace ValroRa.Forms
         private void tsBtnShowDetails_Click(object sender, EventArgs e)
         {
             #region check
-            if (dgvAuthors.Rows.Count == 0)
+            if (dgvAuthors.SelectedRows.Count == 0)
             {
                 ShowInfoMessage(UIResource.EmptyTable);
                 return;

@@ -147,8 +147,8 @@ namespace ValroRa.Forms
         {
             if (dgvBooks.SelectedRows.Count == 1)
                 return;
-            // SelectedRows[0] throws when nothing is selected. This depends on the grid having a
-            // selection whenever it has rows.
+            // SelectedRows[0] throws when nothing is selected, so the callers check for a selected
+            // row first.
             int RowIndex = dgvBooks.SelectedRows[0].Index;
             dgvBooks.ClearSelection();
             dgvBooks.Rows[RowIndex].Selected = true;
@@ -216,10 +216,10 @@ namespace ValroRa.Forms
                 e.Cancel = true;
             else 
             {
-                // The grid's own delete key raises this event once per selected row, but DelBooks
-                // removes every selected row at once. Cancelling on failure keeps the grid from
-                // removing a row whose database delete failed.
-                try { DelBooks(); }
+                // DelBooks removes every selected row at once, so the grid's own removal is
+                // cancelled. Cancelling on failure keeps the grid from removing a row whose
+                // database delete failed.
+                try { DelBooks(); e.Cancel = true; }
                 catch (Exception x) 
                 {
                     ShowErrorMessage(x.Message);
@@ -271,7 +271,7 @@ namespace ValroRa.Forms
 
         private void tsBtnShowDetails_Click(object sender, EventArgs e)
         {
-            if (dgvBooks.Rows.Count == 0)
+            if (dgvBooks.SelectedRows.Count == 0)
             {
                 ShowInfoMessage(Properties.UIResource.EmptyTable);
                 return;

@@ -285,7 +285,10 @@ namespace ValroRa.Forms
 
             try
             {
+                // DeleteBorrowers removes the selected rows itself, so the grid's own removal is
+                // cancelled.
                 DeleteBorrowers();
+                e.Cancel = true;
             }
             catch (Exception ex)
             {
@@ -322,7 +325,7 @@ namespace ValroRa.Forms
 
         private void tsBtnShowDetails_Click(object sender, EventArgs e)
         {
-            if (dgvBorrowers.Rows.Count == 0)
+            if (dgvBorrowers.SelectedRows.Count == 0)
             {
                 ShowInfoMessage(UIResource.EmptyTable);
                 return;

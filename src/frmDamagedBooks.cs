@@ -193,7 +193,8 @@ namespace ValroRa.Forms
 
         /// <summary>
         /// Cancelling keeps the row in the grid, both when the user declines and when the database
-        /// delete throws.
+        /// delete throws. After a delete it stops the grid removing again the rows that
+        /// DeleteDestructiveBook has already removed.
         /// </summary>
         private void dgvDestructiveBooks_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
@@ -208,6 +209,7 @@ namespace ValroRa.Forms
                 try
                 {
                     DeleteDestructiveBook();
+                    e.Cancel = true;
                 }
                 catch (Exception ex)
                 {
@@ -246,8 +248,8 @@ namespace ValroRa.Forms
 
         private void tsBtnShowDetails_Click(object sender, EventArgs e)
         {
-            // Only an empty grid is checked here; KeepLastSelectedRow still needs a selected row.
-            if (dgvDestructiveBooks.Rows.Count == 0)
+            // KeepLastSelectedRow needs a selected row, which an empty grid never has.
+            if (dgvDestructiveBooks.SelectedRows.Count == 0)
             {
                 ShowInfoMessage(UIResource.EmptyTable);
                 return;

@@ -500,12 +500,14 @@ namespace ValroRa.Forms
         private void dgvEmployees_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             // If the user declines or the delete throws, e.Cancel is set and the grid keeps the
-            // row.
+            // row. DeleteEmployees removes the rows it deletes itself, so e.Cancel is set after it
+            // too, and the current user's own row, which it refuses, stays.
             if (ShowQuestionMessage("åá ÊÑíÏ ÈÇáÊÃßíÏ ÍÐÝ ÇáãæÙÝ¿") == DialogResult.Yes)
             {
                 try
                 {
                     DeleteEmployees();
+                    e.Cancel = true;
                 }
                 catch (Exception ex)
                 {
@@ -564,7 +566,7 @@ namespace ValroRa.Forms
 
         private void tsBtnShowDetails_Click(object sender, EventArgs e)
         {
-            if (dgvEmployees.Rows.Count == 0)
+            if (dgvEmployees.SelectedRows.Count == 0)
             {
                 ShowInfoMessage(UIResource.EmptyTable);
                 return;

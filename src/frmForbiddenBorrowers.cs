@@ -262,7 +262,8 @@ namespace ValroRa.Forms
 
         /// <summary>
         /// Raised for a Delete key press only when deletion was granted. Cancelling keeps the row
-        /// when the user declines or the delete fails.
+        /// when the user declines or the delete fails, and after a delete stops the grid removing
+        /// again the rows that DeleteForbiddenBorrower has already removed.
         /// </summary>
         private void dgvForbiddenBorrowers_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
@@ -273,6 +274,7 @@ namespace ValroRa.Forms
                 try
                 {
                     DeleteForbiddenBorrower();
+                    e.Cancel = true;
                 }
                 catch (Exception ex)
                 {
@@ -292,8 +294,9 @@ namespace ValroRa.Forms
 
         private void tsBtnShowDetails_Click(object sender, EventArgs e)
         {
-            // An empty grid gets an info message instead of an edit attempt that would throw.
-            if (dgvForbiddenBorrowers.Rows.Count == 0)
+            // A grid with no selected row, empty or not, gets an info message instead of an edit
+            // attempt that would throw.
+            if (dgvForbiddenBorrowers.SelectedRows.Count == 0)
                 ShowInfoMessage(UIResource.EmptyTable);
             else
             {

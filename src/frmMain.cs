@@ -299,7 +299,8 @@ namespace ValroRa.Forms
 
         /// <summary>
         /// Only the overdue-loan balloon opens the overdue list. Clicking the welcome or
-        /// still-running balloon does nothing.
+        /// still-running balloon does nothing. A clicked balloon closes without raising
+        /// BalloonTipClosed, so the state returns to Disapeare here.
         /// </summary>
         private void notifyIcon_BalloonTipClicked(object sender, EventArgs e)
         {
@@ -307,6 +308,7 @@ namespace ValroRa.Forms
             {
                 tsmiShowBorrowingThatBookIsNotBack_Click(sender, e);
             }
+            BallonState = BallonMode.Disapeare;
         }
 
         private void notifyIcon_BalloonTipShown(object sender, EventArgs e)
@@ -815,7 +817,7 @@ namespace ValroRa.Forms
 
         private void tsmiBorrowingThatBookIsNotBackReport_Click(object sender, EventArgs e)
         {
-            ReportViewerForm frmReportForm = new ReportViewerForm(UIResource.BorrowersReport, new ReportDataSource("ReportDataSet", CheckAgainstLevel(InstantObject.borrower.GetAllCurrentBorrowers())), InstantObject.ReportLib, "BorrowersReport.rdlc");
+            ReportViewerForm frmReportForm = new ReportViewerForm(UIResource.CurrentBorrowedBooksReport, new ReportDataSource("ReportDataSet", CheckAgainstLevel(InstantObject.BookReport.GetCurrentBorrowedBooks())), InstantObject.ReportLib, "CurrentBorrowedBooks.rdlc");
             frmReportForm.MdiParent = this;
             frmReportForm.WindowState = FormWindowState.Maximized;
             frmReportForm.Show();

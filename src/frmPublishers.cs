@@ -246,7 +246,10 @@ namespace ValroRa.Forms
 
             try
             {
+                // DelPublishers removes the selected rows itself, so the grid's own removal is
+                // cancelled.
                 DelPublishers();
+                e.Cancel = true;
             }
             catch (Exception ex)
             {
@@ -287,7 +290,7 @@ namespace ValroRa.Forms
 
         private void tsBtnShowDetails_Click(object sender, EventArgs e)
         {
-            if (dgvPublishers.Rows.Count == 0)
+            if (dgvPublishers.SelectedRows.Count == 0)
             {
                 ShowInfoMessage(UIResource.EmptyTable);
                 return;

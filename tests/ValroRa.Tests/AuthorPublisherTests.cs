@@ -67,11 +67,20 @@ namespace ValroRa.Tests
                 Assert.Equal("Administrator", Cell(grid, "dgvcEmpFullName", 0));
                 Assert.Equal("Mahfouz", Db.Scalar("SELECT LastName FROM Authors WHERE FirstName = 'Naguib'"));
 
+                grid.ClearSelection();
+                Assert.Equal(new[] { UIResource.EmptyTable }, Ui.Messages(() => Ui.Click(list, "tsBtnShowDetails_Click")));
+
                 Select(grid, 1);
                 var asked = Ui.Run(() => Ui.Click(list, "tsBtnDelAuthor_Click"), f => DialogResult.Yes);
                 Assert.Equal(new[] { UIResource.DeleteConfirmation }, asked);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Authors WHERE FirstName = 'Taha'"));
+
+                // The Delete key: the handler removes the row itself, so the grid must not again.
+                Select(grid, 0);
+                Assert.True(Ui.DeleteKey(grid));
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Authors"));
             }
         }
 
@@ -108,11 +117,19 @@ namespace ValroRa.Tests
                 Assert.Equal("555-0100", Cell(grid, "dgvcPhone1", 1));
                 Assert.Equal("555-0100", Db.Scalar("SELECT Phone1 FROM Publishers WHERE PublisherName = 'Penguin'"));
 
+                grid.ClearSelection();
+                Assert.Equal(new[] { UIResource.EmptyTable }, Ui.Messages(() => Ui.Click(list, "tsBtnShowDetails_Click")));
+
                 Select(grid, 0);
                 var asked = Ui.Run(() => Ui.Click(list, "tsDelPublisher_Click"), f => DialogResult.Yes);
                 Assert.Equal(new[] { UIResource.DeleteConfirmation }, asked);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Publishers"));
+
+                Select(grid, 0);
+                Assert.True(Ui.DeleteKey(grid));
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Publishers"));
             }
         }
 

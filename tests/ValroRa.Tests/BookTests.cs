@@ -75,6 +75,14 @@ public class BookTests
             Ui.Messages(() => Ui.Click(books, "tsBtnDelBook_Click"), DialogResult.Yes);
             Assert.Single(grid.Rows);
             Assert.Equal("First", Rows("SELECT BookName FROM Books"));
+
+            grid.ClearSelection();
+            Assert.Equal(new[] { UIResource.EmptyTable }, Ui.Messages(() => Ui.Click(books, "tsBtnShowDetails_Click")));
+            // The Delete key: the handler removes the row itself, so the grid must not again.
+            Pick(grid, 0);
+            Assert.True(Ui.DeleteKey(grid));
+            Assert.Empty(grid.Rows);
+            Assert.Equal("", Rows("SELECT BookName FROM Books"));
         }
     }
 
@@ -191,13 +199,17 @@ public class BookTests
     public void EditingRewritesTheAuthorsCategoriesAndKeywordsAndTheDialogShowsThemAgain()
     {
         AddBook("Old");
+        DataAccess.Execute("INSERT INTO CategoryBooks VALUES (1, 3)");
         using (var books = new frmBooks())
         {
             books.Show();
             Work(() => Ui.Click(books, "tsBtnShowDetails_Click"), f =>
             {
+                Type(f, "tbFirstName", "C");
                 Select(f, "lbSelectedAuthor");
                 Ui.Click(f, "btnRemoveAuthor_Click");
+                // Ann, moved back, does not match the name filter, so the list leaves her out.
+                Assert.Equal("Cid Moe", Items(f, "lbAuthor"));
                 Select(f, "lbAuthor");
                 Ui.Click(f, "btnAddAuthor_Click");
                 Pick(C<DataGridView>(f, "dgvCategories"), 0);
@@ -209,7 +221,7 @@ public class BookTests
                 return null;
             });
         }
-        Assert.Equal("2 3,2,k2 k3", Links());
+        Assert.Equal("2 3,2 3,k2 k3", Links());
 
         using (var dialog = new frmAddEditBook())
         {
@@ -217,7 +229,7 @@ public class BookTests
             {
                 if (f is frmCategories)
                 {
-                    Assert.Equal(new object[] { false, true, false }, C<DataGridView>(f, "dgvCategories").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgvcSelect"].Value));
+                    Assert.Equal(new object[] { false, true, true }, C<DataGridView>(f, "dgvCategories").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["dgvcSelect"].Value));
                     return DialogResult.Cancel;
                 }
                 Assert.Equal("Bob Ray,Cid Moe", Items(f, "lbSelectedAuthor"));
@@ -342,7 +354,15 @@ public class BookTests
                 return null;
             });
             Assert.Equal(3, grid["dgvcQTY", 0].Value);
+            Assert.Equal("3 wet", Db.Scalar("SELECT CONCAT(QTY, ' ', Description) FROM DestructiveBooks WHERE BookID = 1"));
+
+            grid.ClearSelection();
+            Assert.Equal(new[] { UIResource.EmptyTable }, Ui.Messages(() => Ui.Click(damaged, "tsBtnShowDetails_Click")));
+            // The Delete key: the handler removes the row itself, so the grid must not again.
+            Pick(grid, 0);
+            Assert.True(Ui.DeleteKey(grid));
+            Assert.Equal(0, grid.Rows.Count);
         }
-        Assert.Equal("3 wet", Db.Scalar("SELECT CONCAT(QTY, ' ', Description) FROM DestructiveBooks WHERE BookID = 1"));
+        Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM DestructiveBooks"));
     }
 }

@@ -118,10 +118,18 @@ namespace ValroRa.Tests
             using (var list = Shown(new frmBorrowers()))
             {
                 var grid = Ui.Get<DataGridView>(list, "dgvBorrowers");
+                grid.ClearSelection();
+                Assert.Equal(new[] { UIResource.EmptyTable }, Ui.Messages(() => Ui.Click(list, "tsBtnShowDetails_Click")));
                 Select(grid, 0);
                 Ui.Messages(() => Ui.Click(list, "tsDelBorrower_Click"), DialogResult.Yes);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("Omar", Db.Scalar("SELECT GROUP_CONCAT(FirstName) FROM Borrowers"));
+
+                // The Delete key: the handler removes the row itself, so the grid must not again.
+                Select(grid, 0);
+                Assert.True(Ui.DeleteKey(grid));
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Borrowers"));
             }
         }
 
@@ -220,11 +228,18 @@ namespace ValroRa.Tests
             using (var list = Shown(new frmForbiddenBorrowers()))
             {
                 var grid = Ui.Get<DataGridView>(list, "dgvForbiddenBorrowers");
+                grid.ClearSelection();
+                Assert.Equal(new[] { UIResource.EmptyTable }, Ui.Messages(() => Ui.Click(list, "tsBtnShowDetails_Click")));
                 Select(grid, 0);
                 Ui.Messages(() => Ui.Click(list, "tsBtnDelForbiddenBorrower_Click"), DialogResult.Yes);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(omarBan.ToString(), Convert.ToString(Db.Scalar("SELECT GROUP_CONCAT(ForbiddenID) FROM ForbiddenBorrowers")));
                 Assert.Equal(2L, Db.Scalar("SELECT COUNT(*) FROM Borrowers"));
+
+                Select(grid, 0);
+                Assert.True(Ui.DeleteKey(grid));
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM ForbiddenBorrowers"));
             }
         }
 

@@ -216,6 +216,35 @@ namespace ValroRa.Tests
         }
 
         [Fact]
+        public void AClearedEndDateEmptiesTheReservationsCellAndTheDeleteKeyRemovesItOnce()
+        {
+            int rana = Borrower("Rana", "Haddad"), book = Book("Dune");
+            DataAccess.Execute("INSERT INTO BookedBooks (BookID, BorrowerID, StartBookedDate, EndBookedDate, EmpID) VALUES (@p0, @p1, @p2, @p3, 1)", book, rana, Today, Today.AddDays(3));
+            using (var list = Shown(new frmBookedBooks()))
+            {
+                var grid = Ui.Get<DataGridView>(list, "dgvBookedBooks");
+                grid.ClearSelection();
+                Assert.Equal(new[] { UIResource.EmptyTable }, Ui.Messages(() => Ui.Click(list, "tsBtnFixingBorrowing_Click")));
+
+                grid.Rows[0].Selected = true;
+                Ui.Run(() => Ui.Click(list, "tsBtnShowDetails_Click"), f =>
+                {
+                    Ui.Get<DateTimePicker>(f, "dtpEndBookedDate").Checked = false;
+                    Ui.Click(f, "btnSave_Click");
+                    return Closed(f);
+                });
+                // As a refresh shows it: with no end date the reservation is not confirmed as a loan.
+                Assert.Null(grid["dgvcEndBookedDate", 0].Value);
+                Assert.Equal(new[] { UIResource.frmBookedBook_CannotConfirmUnreturnedBook }, Ui.Messages(() => Ui.Click(list, "tsBtnFixingBorrowing_Click")));
+
+                // The Delete key: the handler removes the row itself, so the grid must not again.
+                Assert.True(Ui.DeleteKey(grid));
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM BookedBooks"));
+            }
+        }
+
+        [Fact]
         public void ConfirmingAReservationObeysTheLendingRulesAndKeepsIt()
         {
             int rana = Borrower("Rana", "Haddad"), book = Book("Archive", 1, false);

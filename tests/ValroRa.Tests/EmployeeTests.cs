@@ -118,6 +118,14 @@ namespace ValroRa.Tests
                 Assert.Equal(2, messages.Count);
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM Employees")));
+
+                // The Delete key on the own row: refused, and the grid must keep the row.
+                Select(list, 1);
+                Assert.True(Ui.DeleteKey(grid));
+                Assert.Equal(1, grid.Rows.Count);
+
+                grid.ClearSelection();
+                Assert.Equal(new[] { UIResource.EmptyTable }, Ui.Messages(() => Ui.Click(list, "tsBtnShowDetails_Click")));
             }
         }
 

@@ -86,7 +86,7 @@ namespace ValroRa.Tests
                 ("tsmiAuthorsReport_Click", UIResource.AuthorsReport, "TotalBookCount", new[] { "3" }),
                 ("tsmiPublishersReport_Click", UIResource.PublishersReport, "DamagedBooksCount", new[] { "0", "1" }),
                 ("tsmiGetBorrowersReport_Click", UIResource.BorrowersReport, "FirstName", new[] { "Ali", "Sara" }),
-                ("tsmiBorrowingThatBookIsNotBackReport_Click", UIResource.BorrowersReport, "CurrentOverdueNonReturnedBooks", new[] { "1", "0" }),
+                ("tsmiBorrowingThatBookIsNotBackReport_Click", UIResource.CurrentBorrowedBooksReport, "BookName BorrowerName", new[] { "Palace Walk|Ali Hassan", "Emma|Sara Khalid" }),
                 ("tsmiForbiddenBorrowersUntilNowReport_Click", UIResource.BannedBorrowersReport, "BorrowerName IdentificationNo EndDate", new[] { "Omar Fadel|I3|" + banEnd }),
                 ("tsmiBorrowingThatEndDateReport_Click", UIResource.BorrowingThatEndDateReport, "BookName", new[] { "Palace Walk" }),
             };

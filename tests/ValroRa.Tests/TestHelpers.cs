@@ -128,6 +128,18 @@ namespace ValroRa.Tests
         }
 
         /// <summary>
+        /// What the grid's Delete key does first on Windows (Mono's grid only drops the rows from
+        /// view): raises UserDeletingRow for the first selected row and answers Yes to the
+        /// question. True when the handler cancels the grid's own removal of that row.
+        /// </summary>
+        public static bool DeleteKey(DataGridView grid)
+        {
+            var e = new DataGridViewRowCancelEventArgs(grid.SelectedRows[0]);
+            Messages(() => Call(grid, "OnUserDeletingRow", e), DialogResult.Yes);
+            return e.Cancel;
+        }
+
+        /// <summary>
         /// Runs start, answering every message box with answer, and returns their texts.
         /// </summary>
         public static List<string> Messages(Action start, DialogResult answer = DialogResult.OK)
