@@ -199,6 +199,7 @@ public class BookTests
     public void EditingRewritesTheAuthorsCategoriesAndKeywordsAndTheDialogShowsThemAgain()
     {
         AddBook("Old");
+        // A third category, so the one removed below is not the last in the list.
         DataAccess.Execute("INSERT INTO CategoryBooks VALUES (1, 3)");
         using (var books = new frmBooks())
         {
