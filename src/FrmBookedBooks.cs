@@ -148,9 +148,9 @@ namespace ValroRa.Forms
         /// without refreshing the whole grid. It reloads the loan and looks up the borrower, book
         /// and employee names by ID.
         /// </summary>
-        public void AddNewRow(int BorrowID, int BookID)
+        public void AddNewRow(int BorrowerID, int BookID)
         {
-            InstantObject.bookedBookInfo = InstantObject.bookedBook.GetBookedBook(BookID, BorrowID);
+            InstantObject.bookedBookInfo = InstantObject.bookedBook.GetBookedBook(BookID, BorrowerID);
             int rowIndex = dgvBookedBooks.Rows.Add();
 
             dgvBookedBooks["dgvcBorrowerID", rowIndex].Value = InstantObject.bookedBookInfo.BorrowerID;
@@ -210,12 +210,12 @@ namespace ValroRa.Forms
         }
         private void EditBorrowing()
         {
-            frmAddEditBookedBook fabb = new frmAddEditBookedBook();
+            frmAddEditBookedBook frm = new frmAddEditBookedBook();
             // Relies on a selected row, because .Value on a null BorrowerID or BookID throws. The
             // double-click path does not check this first.
-            fabb.ShowEditingDialog(BorrowerID.Value, BookID.Value);
+            frm.ShowEditingDialog(BorrowerID.Value, BookID.Value);
 
-            if (fabb.DialogResult == DialogResult.OK)
+            if (frm.DialogResult == DialogResult.OK)
             {
                 try
                 {
@@ -252,9 +252,9 @@ namespace ValroRa.Forms
         }
         private void tsBtnAdd_Click(object sender, EventArgs e)
         {
-            frmAddEditBookedBook fabb = new frmAddEditBookedBook();
-            fabb.Owner = this;
-            fabb.ShowAddingDialog();
+            frmAddEditBookedBook frm = new frmAddEditBookedBook();
+            frm.Owner = this;
+            frm.ShowAddingDialog();
         }
         private void tsBtnRefresh_Click(object sender, EventArgs e)
         {
@@ -318,10 +318,10 @@ namespace ValroRa.Forms
                 return;
             }
 
-            frmFixingBorrowingBookedBook ffbbb = new frmFixingBorrowingBookedBook();
-            ffbbb.ShowFixingBorrowingDialog(BorrowerID.Value, BookID.Value);
+            frmFixingBorrowingBookedBook frm = new frmFixingBorrowingBookedBook();
+            frm.ShowFixingBorrowingDialog(BorrowerID.Value, BookID.Value);
 
-            if (ffbbb.DialogResult == DialogResult.OK)
+            if (frm.DialogResult == DialogResult.OK)
             {
                 try
                 {

@@ -466,13 +466,13 @@ namespace ValroRa.Forms
 
         private void ctsBtnSelectCategory_Click(object sender, EventArgs e)
         {
-            frmCategories frmCategories = new frmCategories();
-            frmCategories.IsSelect = true;
+            frmCategories frm = new frmCategories();
+            frm.IsSelect = true;
             // The list is handed over by reference. The loop below reads CategoryInfo after an OK
             // result, which relies on frmCategories filling this same list.
-            frmCategories.CategoryInfo = CategoryInfo;
-            frmCategories.ShowDialog();
-            if (frmCategories.DialogResult == DialogResult.OK) {
+            frm.CategoryInfo = CategoryInfo;
+            frm.ShowDialog();
+            if (frm.DialogResult == DialogResult.OK) {
                 dgvCategories.Rows.Clear();
                 foreach (CategoryInfo cInfo in CategoryInfo)
                 {

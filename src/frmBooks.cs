@@ -53,9 +53,9 @@ namespace ValroRa.Forms
             {
                 // CheckAgainstLevel filters the book table before display. Its rules live in the
                 // base form.
-                DataTable dt2 = CheckAgainstLevel(InstantObject.book.GetBooks());
+                DataTable dtBooks = CheckAgainstLevel(InstantObject.book.GetBooks());
 
-                foreach (DataRow dr in dt2.Rows)
+                foreach (DataRow dr in dtBooks.Rows)
                 {
                     int RowID = dgvBooks.Rows.Add();
                     dgvBooks.Rows[RowID].HeaderCell.Value = string.Format("{0}", RowID + 1);

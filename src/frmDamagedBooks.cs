@@ -96,13 +96,13 @@ namespace ValroRa.Forms
 
         private void EditDestructiveBook()
         {
-            frmAddEditDamagedBook frmAddEditDestructiveBook = new frmAddEditDamagedBook();
+            frmAddEditDamagedBook frm = new frmAddEditDamagedBook();
             // BookID.Value throws when nothing is selected, so callers must ensure a selection
             // first.
-            frmAddEditDestructiveBook.ShowEditingDialog(BookID.Value);
+            frm.ShowEditingDialog(BookID.Value);
             // On OK the row is updated in place from InstantObject.destructiveBookInfo instead of
             // reloading the whole table.
-            if (frmAddEditDestructiveBook.DialogResult == DialogResult.OK)
+            if (frm.DialogResult == DialogResult.OK)
             {
                 int rowIndex = dgvDestructiveBooks.SelectedRows[0].Index;
 
@@ -162,10 +162,10 @@ namespace ValroRa.Forms
 
         private void tsBtnAddDestructiveBook_Click(object sender, EventArgs e)
         {
-            frmAddEditDamagedBook frmAddEditDestructiveBook = new frmAddEditDamagedBook();
+            frmAddEditDamagedBook frm = new frmAddEditDamagedBook();
             // Owner gives the adding dialog a reference to this form.
-            frmAddEditDestructiveBook.Owner = this;
-            frmAddEditDestructiveBook.ShowAddingDialog();
+            frm.Owner = this;
+            frm.ShowAddingDialog();
         }
 
 

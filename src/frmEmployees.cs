@@ -69,9 +69,9 @@ namespace ValroRa.Forms
 
         private void EditEmployee()
         {
-            var frmAddEditEmployee = new frmAddEditEmployee();
-            frmAddEditEmployee.ShowEditingDialog(EmpID.Value);
-            if (frmAddEditEmployee.DialogResult == DialogResult.OK)
+            var frm = new frmAddEditEmployee();
+            frm.ShowEditingDialog(EmpID.Value);
+            if (frm.DialogResult == DialogResult.OK)
             {
                 // Runs only after OK. It writes the values the dialog left in
                 // InstantObject.employeeInfo back into the same row, so the grid updates without a

@@ -594,11 +594,11 @@ namespace ValroRa.Forms
 
             if (!IsOpen("frmBookedBooks"))
             {
-                frmBookedBooks frmBked = new frmBookedBooks
+                frmBookedBooks frm = new frmBookedBooks
                 {
                     MdiParent = this
                 };
-                frmBked.Show();
+                frm.Show();
             }
         }
 

@@ -165,23 +165,23 @@ namespace ValroRa.Forms
         /// </summary>
         public void AddNewRow(int PublisherID)
         {
-            PublisherInfo  PublisherInfo = InstantObject.publisher.GetPublisher(PublisherID);
+            PublisherInfo publisherInfo = InstantObject.publisher.GetPublisher(PublisherID);
 
             int RowIndex = dgvPublishers.Rows.Add();
-            dgvPublishers[dgvcPublisherID.Name, RowIndex].Value = PublisherInfo.PublisherID;
-            dgvPublishers[dgvcPublisherName.Name, RowIndex].Value = PublisherInfo.PublisherName;
-            dgvPublishers[dgvcPhone1.Name, RowIndex].Value = PublisherInfo.Phone1;
-            dgvPublishers[dgvcPhone2.Name, RowIndex].Value = PublisherInfo.Phone2;
-            dgvPublishers[dgvcEmail.Name, RowIndex].Value = PublisherInfo.Email;
-            dgvPublishers[dgvcWebSite.Name, RowIndex].Value = PublisherInfo.WebSite;
-            dgvPublishers[dgvcEmpID.Name, RowIndex].Value = PublisherInfo.EmpID;
-            dgvPublishers[dgvcEmpFullName.Name, RowIndex].Value = PublisherInfo.UpdateBy;
-            dgvPublishers[dgvcLastUpdated.Name, RowIndex].Value = PublisherInfo.LastUpdated;
-            dgvPublishers[dgvcAddress.Name, RowIndex].Value = PublisherInfo.Address;
+            dgvPublishers[dgvcPublisherID.Name, RowIndex].Value = publisherInfo.PublisherID;
+            dgvPublishers[dgvcPublisherName.Name, RowIndex].Value = publisherInfo.PublisherName;
+            dgvPublishers[dgvcPhone1.Name, RowIndex].Value = publisherInfo.Phone1;
+            dgvPublishers[dgvcPhone2.Name, RowIndex].Value = publisherInfo.Phone2;
+            dgvPublishers[dgvcEmail.Name, RowIndex].Value = publisherInfo.Email;
+            dgvPublishers[dgvcWebSite.Name, RowIndex].Value = publisherInfo.WebSite;
+            dgvPublishers[dgvcEmpID.Name, RowIndex].Value = publisherInfo.EmpID;
+            dgvPublishers[dgvcEmpFullName.Name, RowIndex].Value = publisherInfo.UpdateBy;
+            dgvPublishers[dgvcLastUpdated.Name, RowIndex].Value = publisherInfo.LastUpdated;
+            dgvPublishers[dgvcAddress.Name, RowIndex].Value = publisherInfo.Address;
 
-            dgvPublishers[dgvcBookCount.Name, RowIndex].Value = PublisherInfo.BooksCount;
-            dgvPublishers[dgvcDamagedBookCount.Name, RowIndex].Value = PublisherInfo.DamagedBooksCount;
-            dgvPublishers[dgvcTotalBookCount.Name, RowIndex].Value = PublisherInfo.TotalBooksCount;
+            dgvPublishers[dgvcBookCount.Name, RowIndex].Value = publisherInfo.BooksCount;
+            dgvPublishers[dgvcDamagedBookCount.Name, RowIndex].Value = publisherInfo.DamagedBooksCount;
+            dgvPublishers[dgvcTotalBookCount.Name, RowIndex].Value = publisherInfo.TotalBooksCount;
         }
 
         private void frmPublishers_Load(object sender, EventArgs e)
