@@ -31,7 +31,7 @@ namespace ValroRa.Forms
                 // whichever row the grid lists first.
                 return dgvBookedBooks.SelectedRows.Count > 0
                     ? (int)dgvBookedBooks.SelectedRows[0].Cells["dgvcBorrowerID"].Value
-                    : (int?)null;
+                    : null;
             }
         }
         int? BookID
@@ -40,7 +40,7 @@ namespace ValroRa.Forms
             {
                 return dgvBookedBooks.SelectedRows.Count > 0
                     ? (int)dgvBookedBooks.SelectedRows[0].Cells["dgvcBookID"].Value
-                    : (int?)null;
+                    : null;
             }
         }
         void InitilizePermissions()
@@ -125,10 +125,9 @@ namespace ValroRa.Forms
                     dgvBookedBooks["dgvcEmpID", rowIndex].Value = row["EmpID"];
                     dgvBookedBooks["dgvcEmpFullName", rowIndex].Value = row["EmpFullName"];
                     dgvBookedBooks["dgvcLastUpdated", rowIndex].Value = row["LastUpdated"];
-                    // A DBNull end date fails the "as DateTime?" cast and gives null, so
-                    // unreturned loans leave the end-date cell empty. tsBtnFixingBorrowing_Click
-                    // depends on that empty cell.
-                    if (row["EndBookedDate"] as DateTime? is DateTime)
+                    // A DBNull end date is not a DateTime, so unreturned loans leave the end-date cell
+                    // empty. tsBtnFixingBorrowing_Click depends on that empty cell.
+                    if (row["EndBookedDate"] is DateTime)
                     {
                         dgvBookedBooks["dgvcEndBookedDate", rowIndex].Value = ((DateTime)row["EndBookedDate"]).ToLongDateString();
                     }
@@ -161,7 +160,7 @@ namespace ValroRa.Forms
             dgvBookedBooks["dgvcEmpID", rowIndex].Value = InstantObject.bookedBookInfo.EmpID;
             dgvBookedBooks["dgvcEmpFullName", rowIndex].Value = InstantObject.employee.GetEmployee(InstantObject.bookedBookInfo.EmpID).FullName;
             dgvBookedBooks["dgvcLastUpdated", rowIndex].Value = InstantObject.bookedBookInfo.LastUpdated;
-            if (InstantObject.bookedBookInfo.EndBookedDate as DateTime? is DateTime)
+            if (InstantObject.bookedBookInfo.EndBookedDate is DateTime)
             {
                 dgvBookedBooks["dgvcEndBookedDate", rowIndex].Value = InstantObject.bookedBookInfo.EndBookedDate.Value.ToLongDateString();
             }
@@ -189,7 +188,7 @@ namespace ValroRa.Forms
             dgvBookedBooks["dgvcLastUpdated", RowIndex].Value = InstantObject.bookedBookInfo.LastUpdated;
             // An end date that was removed during editing empties the cell, as a refresh would, so
             // tsBtnFixingBorrowing_Click sees the loan as unreturned.
-            if (InstantObject.bookedBookInfo.EndBookedDate as DateTime? is DateTime)
+            if (InstantObject.bookedBookInfo.EndBookedDate is DateTime)
             {
                 dgvBookedBooks["dgvcEndBookedDate", RowIndex].Value = InstantObject.bookedBookInfo.EndBookedDate.Value.ToLongDateString();
             }

@@ -397,7 +397,7 @@ namespace ValroRa.Forms
                 InstantObject.bookInfo.PublishYear = nudPublishYear.Value.ToString();
                 InstantObject.bookInfo.AllowBorrow = !chkNotAllowBorrow.Checked;
                 // LangID goes through Int16, so a language ID above 32767 would throw here.
-                InstantObject.bookInfo.LangID = (int)Convert.ToInt16(cmbLanguage.SelectedValue);
+                InstantObject.bookInfo.LangID = Convert.ToInt16(cmbLanguage.SelectedValue);
                 InstantObject.bookInfo.PublisherID = Convert.ToInt32(cmbPublisher.SelectedValue);
                 InstantObject.bookInfo.LastUpdated = DateTime.Now;
                 InstantObject.bookInfo.EmpID = InstantObject.currEmployeeInfo.EmpID;

@@ -237,7 +237,7 @@ namespace ValroRa.Forms
             InstantObject.bookedBookInfo.BorrowerID = Convert.ToInt32(cmbBorrower.SelectedValue);
             InstantObject.bookedBookInfo.BookID = Convert.ToInt32(cmbBook.SelectedValue);
             InstantObject.bookedBookInfo.StartBookedDate = dtpStartBookedDate.Value.Date;
-            InstantObject.bookedBookInfo.EndBookedDate = dtpEndBookedDate.Checked ? dtpEndBookedDate.Value.Date : (DateTime?)null;
+            InstantObject.bookedBookInfo.EndBookedDate = dtpEndBookedDate.Checked ? dtpEndBookedDate.Value.Date : null;
             InstantObject.bookedBookInfo.EmpID = InstantObject.currEmployeeInfo.EmpID;
             InstantObject.bookedBookInfo.LastUpdated = DateTime.Now;
             try

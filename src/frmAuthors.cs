@@ -19,7 +19,7 @@ namespace ValroRa.Forms
         /// <summary>
         /// Return SelectedRows of AuthorID or null
         /// </summary>
-        private int? AuthorID => dgvAuthors.SelectedRows.Count > 0 ? (int)dgvAuthors.SelectedRows[0].Cells["dgvcAuthorID"].Value : (int?)null;
+        private int? AuthorID => dgvAuthors.SelectedRows.Count > 0 ? (int)dgvAuthors.SelectedRows[0].Cells["dgvcAuthorID"].Value : null;
 
         /// <summary>
         /// Admins bypass the permission list. The add and delete status labels follow their

@@ -135,8 +135,7 @@ namespace ValroRa.Forms
         /// </summary>
         public void AddNewRow(int BookID)
         {
-            DestructiveBookInfo destructiveBookInfo = new DestructiveBookInfo();
-            destructiveBookInfo = InstantObject.destructiveBook.GetDestructiveBook(BookID);
+            DestructiveBookInfo destructiveBookInfo = InstantObject.destructiveBook.GetDestructiveBook(BookID);
 
             int rowIndex = dgvDestructiveBooks.Rows.Add();
             dgvDestructiveBooks["dgvcBookID", rowIndex].Value = destructiveBookInfo.BookID;
