@@ -668,7 +668,7 @@ namespace ValroRa.Forms
         private System.Windows.Forms.RichTextBox rtbSummary;
         private System.Windows.Forms.OpenFileDialog ofdBookCover;
 
-        #region -== Info Tab ==-
+        #region -== Author Tab ==-
 
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.GroupBox groupBox4;

@@ -254,7 +254,7 @@ namespace ValroRa.Forms
             rtbSummary.Text = InstantObject.bookInfo.Summary;
             if (InstantObject.bookInfo.BookCover != null)
             {
-                // The stream stays open for the same reason: the image reads from it for as long
+                // The stream stays open because the image reads from it for as long
                 // as it is shown.
                 picBookCover.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(InstantObject.bookInfo.BookCover));
             }
@@ -428,7 +428,7 @@ namespace ValroRa.Forms
                     // already has its BookID.
                     InstantObject.book.DelCategoryBook(BookID);
                     foreach (DataGridViewRow row in dgvCategories.Rows) {
-                        InstantObject.book.SetCategoryBook(BookID, (int)row.Cells[0].Value);
+                        InstantObject.book.SetCategoryBook(BookID, (int)row.Cells["dgvcCategoryID"].Value);
                     }
 
                     InstantObject.book.DelAuthorBook(BookID);

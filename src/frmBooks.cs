@@ -36,7 +36,7 @@ namespace ValroRa.Forms
                 dgvBooks.AllowUserToDeleteRows = true;
                 tssLblDel.Enabled = true;
                 // The delete handler is attached only when the permission check passes, so without
-                // AddBook/DelBook rights the Delete key does nothing beyond the grid's disabled
+                // admin or DelBook rights the Delete key does nothing beyond the grid's disabled
                 // default.
                 dgvBooks.UserDeletingRow += dgvBooks_UserDeletingRow;
             }
@@ -246,8 +246,6 @@ namespace ValroRa.Forms
 
         private void dgvBooks_KeyUp(object sender, KeyEventArgs e)
         {
-            // F3 is checked separately from F2 and Escape, so F3 runs together with them when the
-            // keys combine in one event.
             if (e.KeyCode == Keys.F3 && tsBtnAddBook.Enabled)
             {
                 tsBtnAddBook_Click(sender, null);

@@ -38,7 +38,7 @@ namespace ValroRa.BLL
         public List<EmployeePermissions> GetPermissions(int empID)
         {
             return DataAccess.GetTable("SELECT PermissionName FROM EmployeePermissions WHERE EmpID = @p0", empID).Rows.Cast<DataRow>()
-                .Select(r => (EmployeePermissions)Enum.Parse(typeof(EmployeePermissions), r[0].ToString())).ToList();
+                .Select(r => (EmployeePermissions)Enum.Parse(typeof(EmployeePermissions), r["PermissionName"].ToString())).ToList();
         }
 
         public int AddEmployee(EmployeeInfo e)

@@ -8,7 +8,7 @@ using ValroRa.Classes;
 namespace ValroRa.Reports
 {
     /// <summary>
-    /// Shows one report: the .rdlc named rdlcName (embedded in reportLib as ValroRa.Reports.name)
+    /// Shows one report: the .rdlc named rdlcName (embedded in reportLib as "ValroRa.Reports." + rdlcName)
     /// filled from dataSource.
     /// </summary>
     public class ReportViewerForm : frmBaseForm
